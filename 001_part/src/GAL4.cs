@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class GAL4 : MonoBehaviour {
+
+	public GoogleAnalyticsV3 ga;
+
+	// Use this for initialization
+	void Start () {
+		// Uses the same screen name as Gav3Scriptlevel4, so both are logged as one screen.
+		ga.LogScreen("Level 4");
+	}
+	
+	
+}

@@ -1,0 +1,190 @@
+using UnityEngine;  
+using System;  
+
+using GUI =  UnityEngine.GUI;  
+using UnityEngine.UI;
+
+
+public class TimeToPlayScript : MonoBehaviour {
+
+	int OldDate;
+	int CurrDate;
+	int CurTimeMin;
+	int CurTime;
+	int RacesCount;
+	public GameObject WaitingPanel;
+	public GameObject RacesText;
+	int WaitingCheck;
+	int WaitingTime;
+	int WaitingTimeMin;
+	int TimeInterval;
+	int Plugs;
+	public int WaitingCheck1;
+
+
+	/// <summary>
+	/// RacesCount is read only here, so races counted after the scene starts do not trigger the
+	/// wait until the scene reloads.
+	/// </summary>
+	void Start () 
+	{
+		RacesCount=PlayerPrefs.GetInt("RACESCOUNT");
+
+	}
+
+	void Update ()
+	{
+		CurTime =System.DateTime.Now.Hour;
+		CurTime %=24;
+		CurrDate = System.DateTime.Now.Day;
+		CurTimeMin =System.DateTime.Now.Minute;
+		Debug.Log("RacesOunt  "+PlayerPrefs.GetInt("RACESCOUNT"));
+		RacesText.GetComponent<Text>().text ="RacesOunt  "+ PlayerPrefs.GetInt("RACESCOUNT");
+
+		Plugs = PlayerPrefs.GetInt("PLUGS");
+		// Clamps a negative plug count, which UsePlug can create, back to zero.
+		if(Plugs<=0)
+		{
+		Plugs = 0;
+		PlayerPrefs.SetInt("PLUGS",Plugs);
+		Debug.Log("You Are Out Of Plugs");
+		}
+
+
+		if(Input.GetKey("up"))
+		PlayerPrefs.SetInt("RACESCOUNT",0);
+		if(Input.GetKey("down"))
+		PlayerPrefs.SetInt("RACESCOUNT",4);
+
+
+
+
+
+		// After five races the deadline is two hours ahead with the same minute, e.g. 14:30 waits
+		// until 16:30. It is stored and the race count is reset.
+		if(RacesCount>=5)
+		{
+		WaitingTime = (CurTime+2);
+
+			// OldDate is set to tomorrow only when the deadline hour passes 12, otherwise the
+			// stored value is kept.
+			if(WaitingTime>12)
+			OldDate = (CurrDate+1);
+
+			WaitingTime %=24;
+			WaitingTimeMin = CurTimeMin;
+
+
+			WaitingCheck1 = 1;
+
+		PlayerPrefs.SetInt("OldDate", OldDate);
+		PlayerPrefs.SetInt("WaitingTime", WaitingTime);
+		PlayerPrefs.SetInt("WaitingTimeMin", WaitingTimeMin);
+		PlayerPrefs.SetInt("WaitingCheck1",1);
+		PlayerPrefs.SetInt("WaitingCheck",1);
+
+			PlayerPrefs.SetInt("RACESCOUNT",0);
+		RacesCount = 0;
+		}
+
+		OldDate = PlayerPrefs.GetInt("OldDate");
+		WaitingTime = PlayerPrefs.GetInt("WaitingTime");
+		WaitingTimeMin = PlayerPrefs.GetInt("WaitingTimeMin");
+
+		// The wait ends only when day, hour and minute are each at or past the deadline, compared
+		// field by field, not as one time value.
+		if(CurrDate>=OldDate&&CurTime>=WaitingTime&&CurTimeMin>=WaitingTimeMin)
+		{
+			PlayerPrefs.SetInt("WaitingCheck",0);
+			PlayerPrefs.SetInt("WaitingCheck1",0);
+			RacesCount = 0;
+		}
+
+
+		// Before the stored day, both hours are shifted back by 12 and compared again.
+		if(CurrDate<OldDate)
+		{
+			WaitingTime-=12;
+			CurTime -=12;
+
+			if(CurTime>=WaitingTime&&CurTimeMin>=WaitingTimeMin)
+			{
+				PlayerPrefs.SetInt("WaitingCheck",0);
+				PlayerPrefs.SetInt("WaitingCheck1",0);
+				RacesCount = 0;
+			}
+
+
+
+		}
+
+		Debug.Log("Waiting Time "+WaitingTime+"  Current Time  "+CurTime+"/////Current date"+CurrDate+"   OldDate"+OldDate);
+
+
+
+
+		WaitingCheck = PlayerPrefs.GetInt("WaitingCheck");
+
+		// While waiting, the panel shows and the two-hour repeating notification is cancelled and
+		// sent again every frame.
+		if(WaitingCheck==1)
+		{
+			WaitingPanel.active = true;
+			SendNotification(3600*2);  //seconds
+		}
+		if(WaitingCheck==0)
+		{
+			WaitingPanel.active =false;
+		ELANManager.CancelRepeatingNotification();
+		}
+
+	}
+
+	/// <summary>
+	/// Spending one plug ends the wait at once and clears the race count; the plug count may go
+	/// below zero here.
+	/// </summary>
+	public void UsePlug()
+	{
+		int x =0;
+		RacesCount = 0;
+		x = PlayerPrefs.GetInt("PLUGS");
+		PlayerPrefs.SetInt("PLUGS",x-1);
+		PlayerPrefs.SetInt("RACESCOUNT",0);
+
+		PlayerPrefs.SetInt("WaitingCheck",0);
+		PlayerPrefs.SetInt("WaitingCheck1", 0);
+		WaitingCheck = 0;
+		WaitingPanel.active =false;
+
+	}
+
+
+
+
+
+
+
+
+	public void SendNotification(int a)
+	{
+
+
+	ELANNotification noti = new ELANNotification();
+	// Any earlier repeating notification is cancelled first so only one stays scheduled.
+	ELANManager.CancelRepeatingNotification();
+
+		noti.message = "Your Rickshaw has been Tuned!";
+		noti.title = "Ashiq Rickshay Wala";
+
+
+		noti.repetition = a;
+		noti.delay = 0;
+		noti.useSound = true;
+		noti.soundName = "shift";
+		noti.useVibration = true;
+		noti.fullClassName = "com.reignstudios.reignnative.ReignUnityActivity";
+		noti.send();
+
+	}
+}

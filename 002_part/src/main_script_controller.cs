@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class main_script_controller : MonoBehaviour
+	{
+		public GameObject Progress;
+		public int LOCAL_TOTAL_XP;
+		public int LOCAL_MONEY;
+	
+	virtual public void Start ()
+	{
+		// Copies money and XP from the mainscript on Progress once. Later changes there are not
+		// seen.
+		LOCAL_MONEY= ((mainscript)Progress.GetComponent(typeof(mainscript))).MONEY;
+		LOCAL_TOTAL_XP= ((mainscript)Progress.GetComponent(typeof(mainscript))).TOTAL_XP;
+	}
+	
+	virtual public void Update ()
+	{
+	}
+	
+	public virtual void Main()
+    {
+        LOCAL_TOTAL_XP= 10; LOCAL_MONEY = 200;
+    }
+	}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class perfect_shift : MonoBehaviour
+	{
+		static public bool shift_check;
+	
+	virtual public void Start ()
+	{
+	}
+	
+	virtual public void Update ()
+	{
+		bool x = true;
+		
+		
+		if(shift_check==x)
+			
+		{
+			Debug.Log ("shift"+shift_check);
+			
+		}
+	}
+	
+	/// <summary>
+	/// Sets the static flag that shift_sound reads. Once it is set, Update logs on every frame.
+	/// </summary>
+	virtual public void shift_click ()
+	{
+		shift_check = true;
+	}
+	
+	public virtual void Main()
+    {
+        shift_check= false;
+    }
+	}

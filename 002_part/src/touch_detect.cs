@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component that adds no behaviour to its object.
+/// </summary>
+[System.Serializable]
+public class touch_detect : MonoBehaviour
+	{
+	
+	public virtual void Main()
+    {
+        
+    }
+	}

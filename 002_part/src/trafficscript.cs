@@ -1,0 +1,137 @@
+using UnityEngine;
+
+[System.Serializable]
+public class trafficscript : MonoBehaviour
+	{
+		public float speed;
+		public float i;
+		
+		public bool local_paused;
+		public GameObject mera_paused;
+		public int col_state;
+		
+		public int state;
+		
+		public int PLAYING=1;
+		public int IndexOfLoadedLevel;
+		public string NameOfTheLevel;
+		public int SpeedFactor;
+		
+	virtual public void Start ()
+	{
+		
+		IndexOfLoadedLevel = PlayerPrefs.GetInt("IndexOfLoadedLevel");
+		// Integer division groups levels by sevens: indices 0 to 6 give 0, and 15 gives 2.
+		IndexOfLoadedLevel = IndexOfLoadedLevel / 7;
+		
+		NameOfTheLevel = Application.loadedLevelName.ToString();
+		Debug.Log ("NameOfTheLevel "+NameOfTheLevel);
+		// Scenes 7Level to 20Level set a factor of 3 and every other scene sets 2, so those later
+		// levels move traffic half again as fast.
+		if(NameOfTheLevel == "7Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "8Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "9Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "10Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "11Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "12Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "13Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "14Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "15Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "16Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "17Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "18Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "19Level")
+			SpeedFactor=3;
+		else if(NameOfTheLevel == "20Level")
+			SpeedFactor=3;
+		else
+			SpeedFactor=2;
+	
+	}
+	
+	virtual public void Update ()
+	{
+			bool j = true;
+		
+		if(touchclick.PauseCheck)
+			
+		{
+		// Moves only while not paused, scaled by deltaTime. For example, speed 1 with factor 2
+		// covers 460 units per second.
+		this.transform.Translate(0,0,100*Time.deltaTime*2.3f*speed*SpeedFactor );
+			
+			local_paused =  ((NewBehaviourScript)mera_paused.GetComponent(typeof(NewBehaviourScript))).local_paused;
+			
+			
+			// Speed grows by a fixed step per frame while the flag from mera_paused is true, so
+			// the acceleration follows the frame rate.
+			if(local_paused==j)
+			{
+			
+			speed += 0.00043f;
+			
+			
+			if(col_state == 0)
+			
+			{
+				
+			}
+			if(col_state == 1)
+			{
+				
+			}
+			
+			
+			}
+			
+		}
+	}
+	
+	virtual public void OnTriggerEnter (Collider col)
+	{
+
+		
+			// Both wall tags set the heading to yaw 0 and mark col_state 1.
+			if(col.gameObject.tag == "Wall_Return_Right")
+			{
+			
+				int l = 0;
+			
+				Vector3 a = this.transform.eulerAngles;
+				a.y =l;
+			
+				this.transform.eulerAngles = a; 
+				col_state=1;
+			}
+			
+			if(col.gameObject.tag == "Wall_Return_Left")
+			{
+			
+				int z = 0;
+			
+				Vector3 r = this.transform.eulerAngles;
+				r.y =z;
+			
+				this.transform.eulerAngles = r; 
+				col_state=1;
+			}
+	}	
+	
+	public virtual void Main()
+    {
+        speed=0;
+			 i=0;
+    }
+	}
