@@ -32,7 +32,7 @@ public class mainscript : UnityEngine.MonoBehaviour
 	
 	public bool WINS;
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 		
 		
@@ -58,7 +58,7 @@ public class mainscript : UnityEngine.MonoBehaviour
 
 
 	
-	public override void  Update (){
+	public virtual void  Update (){
 		
 		// Holding the key resets both balances on every frame it is down, not just once.
 		if (UnityEngine.Input.GetKey("down"))
@@ -120,7 +120,7 @@ public class mainscript : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// All tables hold 21 entries indexed by level 1 to 20, and slot 0 is left at zero.
 	/// </summary>
-	public override void Main ()
+	public virtual void Main ()
 	{
 		GameFinish=false;
 		

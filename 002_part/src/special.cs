@@ -35,20 +35,20 @@ public class special : UnityEngine.MonoBehaviour
 	
 	public bool WINS;
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 		
 	} 
 	
 	
-	public override void Update ()
+	public virtual void Update ()
 	{
 		// Only the win flag is read here, and no money or XP is settled in this class.
 		local_x=((finisher)FINISH_CHECK.GetComponent(typeof(finisher))).x;
 	} 
 	
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 		
 		// Level tables are read from index 1 to match the level numbers.

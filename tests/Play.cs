@@ -1,0 +1,36 @@
+// Runs the example's scenes and commands for a test, from a fresh launch with empty PlayerPrefs.
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class Play
+{
+	readonly StringWriter output = new StringWriter();
+	readonly Player player;
+
+	public Play(string scene = null)
+	{
+		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "rickshaw-test-prefs.txt");
+		PlayerPrefs.DeleteAll();
+		Time.time = 0;
+		Time.timeScale = 1;
+		Engine.frameSeconds = 1f / 60;
+		foreach (var key in new[] { "up", "down", "a", "b", "j", "space", "left", "right" }) Input.Release(key);
+		player = new Player(output);
+		if (scene != null) player.Start(scene);
+	}
+
+	// Runs the commands; gives what they printed.
+	public string Do(params string[] commands)
+	{
+		int start = output.GetStringBuilder().Length;
+		foreach (var c in commands) player.Do(c);
+		return output.ToString().Substring(start);
+	}
+
+	public static GameObject Find(string name) { return Engine.All.First(o => o.name == name); }
+	public static T Get<T>(string name) { return Find(name).GetComponent<T>(); }
+}
