@@ -53,6 +53,8 @@ public class Player
 			case "release": Input.Release(arg); output.WriteLine("released " + arg); break;
 			case "press": Input.Press(arg); output.WriteLine("pressing " + arg); break;
 			case "click": Click(arg); break;
+			case "slide": Slide(arg, w.Length > 2 ? w[2] : ""); break;
+			case "toggle": Toggle(arg); break;
 			case "call": Call(arg, w.Length > 2 ? w[2] : ""); break;
 			case "load":
 				if (!Engine.scenes.ContainsKey(arg)) { output.WriteLine("unknown scene " + arg); break; }
@@ -100,6 +102,24 @@ public class Player
 		Guard(() => button.onClick.Invoke());
 		output.WriteLine("clicked " + name);
 		Engine.LoadPending();
+	}
+
+	// A slider dragged to a value, as the player moves it.
+	void Slide(string name, string value)
+	{
+		var slider = Find(name)?.GetComponent<Slider>();
+		if (slider == null) { output.WriteLine("no Slider " + name); return; }
+		slider.value = Number(value);
+		output.WriteLine(name + " " + value);
+	}
+
+	// A toggle tapped: it flips.
+	void Toggle(string name)
+	{
+		var toggle = Find(name)?.GetComponent<Toggle>();
+		if (toggle == null) { output.WriteLine("no Toggle " + name); return; }
+		toggle.isOn = !toggle.isOn;
+		output.WriteLine(name + (toggle.isOn ? " on" : " off"));
 	}
 
 	// As a button's On Click set in a scene calls a method on the object.

@@ -177,7 +177,7 @@ namespace UnityEngine
 
 		internal static GameObject Clone(GameObject source, Transform parent, Dictionary<object, object> map)
 		{
-			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name) { tag = source.tag };
 			copy.SetActive(source.activeSelf);
 			map[source] = copy;
 			map[source.transform] = copy.transform;

@@ -109,7 +109,12 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		// A component loaded on its own from Resources has no object of its own.
+		public override string name
+		{
+			get { return gameObject == null ? base.name : gameObject.name; }
+			set { if (gameObject == null) base.name = value; else gameObject.name = value; }
+		}
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }

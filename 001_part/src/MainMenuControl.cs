@@ -93,7 +93,7 @@ public class MainMenuControl : MonoBehaviour
             fxvolume = 50f;
             accelerometervalue = 50f;
             accelerometeron = true;
-            // Marks defaults as applied; it is saved only when the application quits.
+            // Marks defaults as applied; it is saved at the end of Awake and on quit.
             globalmenuplaycount = 1;
         }
         
@@ -226,6 +226,7 @@ public class MainMenuControl : MonoBehaviour
         PlayerPrefs.SetFloat("accelerometervalue", accelerometervalue);
         PlayerPrefs.SetFloat("musicvolume", musicvolume);
         PlayerPrefs.SetFloat("fxvolume", fxvolume);
+        PlayerPrefs.SetInt("globalmenuplaycount", globalmenuplaycount);
     }
 
     void Update()
@@ -285,6 +286,7 @@ public class MainMenuControl : MonoBehaviour
     //Play button pressed
     public void PlayOn()
     {
+        SceneManager.LoadScene("level_selsct");
     }
 
     //turns on the settings canvas on main menu
@@ -383,8 +385,7 @@ public class MainMenuControl : MonoBehaviour
     }
 
     /// <summary>
-    /// The play count is written only here, so a session that ends without this callback keeps the
-    /// first-run defaults for next time.
+    /// Saves the settings and the play count again as the application quits.
     /// </summary>
     void OnApplicationQuit()
     {

@@ -20,5 +20,6 @@ public class VideoMoneyGainedScript : MonoBehaviour {
 
     public void ClosePanel()
     {
+        VideoMoneyPanel.SetActive(false);
     }
 }

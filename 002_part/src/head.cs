@@ -16,8 +16,8 @@ public class head : MonoBehaviour {
 
 x=x+0.001f;
 
-	// Below 0.399 the increment is undone, so x never grows past its start.
-	if(x<0.399f)
+	// Above 0.399 the increment is undone, so the turn stops speeding up there.
+	if(x>0.399f)
 		{
 
 			x= x-0.001f;
