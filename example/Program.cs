@@ -59,7 +59,7 @@ public class Player
 			case "load":
 				if (!Engine.scenes.ContainsKey(arg)) { output.WriteLine("unknown scene " + arg); break; }
 				Application.LoadLevel(arg);
-				Engine.LoadPending();
+				Settle();
 				break;
 			case "text": Text(arg); break;
 			case "active": Active(arg); break;
@@ -101,7 +101,7 @@ public class Player
 		if (button == null) { output.WriteLine(name + " has no Button"); return; }
 		Guard(() => button.onClick.Invoke());
 		output.WriteLine("clicked " + name);
-		Engine.LoadPending();
+		Settle();
 	}
 
 	// A slider dragged to a value, as the player moves it.
@@ -134,7 +134,14 @@ public class Player
 		}
 		go.SendMessage(method);
 		output.WriteLine("called " + name + " " + method);
+		Settle();
+	}
+
+	// A scene asked for is loaded, and its behaviours start, as the next frame would begin.
+	static void Settle()
+	{
 		Engine.LoadPending();
+		Engine.StartBehaviours();
 	}
 
 	void Guard(Action action)

@@ -11,6 +11,7 @@ public static partial class Scenes
 		Engine.scenes["story"] = Story;
 		Engine.scenes["menu"] = Menu;
 		Engine.scenes["instructions"] = Instructions;
+		RegisterGame();
 		// The project's Resources folder: blank placeholders for the fonts the menu loads.
 		Resources.folder["allfonts"] = new Font { name = "allfonts" };
 		Resources.folder["titlefont"] = new Font { name = "titlefont" };
@@ -183,6 +184,10 @@ public static partial class Scenes
 		Obj("Head").With<head>();
 		Obj("Reset").With<SetMoneyXpToZero>();
 		Obj("Ads").With<InterstitialAdDemo>();
+		var ui = Obj("UIManager");
+		ui.With<uimanager>();
+		ui.With<colorchanger>();
+		ui.With<c0lorchanger>();
 	}
 
 	static Item Item(string name, string price, UnityEngine.Events.UnityAction onClick)

@@ -99,13 +99,7 @@ namespace UnityEngine
 			frame++;
 			Input.NextFrame();
 			Time.Advance(frameSeconds);
-			AwakeObjects();
-			foreach (var b in Live().Where(b => b.enabled && !b.started))
-			{
-				b.started = true;
-				Call(b, "Main");
-				Call(b, "Start");
-			}
+			StartBehaviours();
 			foreach (var b in Live().Where(b => b.enabled && b.started && b.gameObject.activeInHierarchy)) Call(b, "Update");
 			Triggers();
 			foreach (var c in routines.ToList().Where(c => !c.done && c.wakeFrame <= frame && c.wakeAt <= Time.time && !c.owner.gameObject.destroyed)) Step(c);
@@ -117,6 +111,19 @@ namespace UnityEngine
 			}
 			foreach (var b in Live().Where(b => b.enabled && b.started)) Call(b, "OnGUI");
 			LoadPending();
+		}
+
+		// Main, then Start, for each behaviour before its first Update, as the first frame after a
+		// load does before any input reaches the scene.
+		public static void StartBehaviours()
+		{
+			AwakeObjects();
+			foreach (var b in Live().Where(b => b.enabled && !b.started))
+			{
+				b.started = true;
+				Call(b, "Main");
+				Call(b, "Start");
+			}
 		}
 
 		internal static void Step(Coroutine c)

@@ -12,9 +12,9 @@ public class TipText : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{
-		// Random.Range with ints excludes the upper bound, so X is 1 to 3 and index 0 and 4 are
+		// Random.Range with ints excludes the upper bound, so X is 1 to 4 and index 0 is
 		// never shown.
-		X =  Random.Range(1,4);
+		X =  Random.Range(1,5);
 		m.GetComponent<Text>().text = TipsText[X];
 	
 	}

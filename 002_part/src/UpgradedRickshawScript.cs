@@ -40,8 +40,8 @@ public class UpgradedRickshawScript : MonoBehaviour {
 		plugs = PlayerPrefs.GetInt("PLUGS");
 		if(plugs>=10)
 		{
-			// TOTAL_XP is refreshed in Update; exactly 300 XP is not enough here.
-			if(TOTAL_XP>300)
+			// TOTAL_XP is refreshed in Update; 300 XP is enough here.
+			if(TOTAL_XP>=300)
 			{
 				
 				plugs = plugs - 10;

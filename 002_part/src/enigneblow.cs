@@ -64,6 +64,7 @@ public class enigneblow : MonoBehaviour
 		if(Input.GetKey(KeyCode.UpArrow) || local_check_click==t)
 
 		{
+			time_elapsed += Time.deltaTime;
 
 			// The sound plays only at near-full rpm, with a timer between 30 and 31 and z below
 			// lastgear.

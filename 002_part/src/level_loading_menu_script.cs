@@ -314,9 +314,8 @@ public class level_loading_menu_script : MonoBehaviour {
 		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[4]");
 		if (LocksCheck == 1)
 			this.LocksCheck[4] = true;
-		// A stored 2 for race 4 clears this.LocksCheck[3], so the race 4 flag is left as it was.
 		if (LocksCheck == 2)
-			this.LocksCheck[3] = false;
+			this.LocksCheck[4] = false;
 
 		if(WC1 != 1){
 		if (MONEY >= ENTRY_FEE [4] && TOTAL_XP >= XP_REQUIRED [4] && this.LocksCheck[4]) {

@@ -38,9 +38,9 @@ public class mainscript : UnityEngine.MonoBehaviour
 		
 		OneTimeCheck=true;
 		
-		// Slots 1 to 19 are scanned and slot 0 is never filled; on a match, i stays at the matched
+		// Slots 1 to 20 are scanned and slot 0 is never filled; on a match, i stays at the matched
 		// slot and Update uses it as the level index.
-		for(i=1;i<20;i++)
+		for(i=1;i<=20;i++)
 		{
 			if(LEVEL[i]==UnityEngine.Application.loadedLevelName)
 			{

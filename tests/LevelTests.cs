@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class LevelTests
+{
+	static string Text(string name) { return Play.Get<Text>(name).text; }
+	static bool Active(string name) { return Play.Find(name).activeInHierarchy; }
+
+	static Play LevelSelect(int money, int xp)
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("MONEY", money);
+		PlayerPrefs.SetInt("TOTAL_XP", xp);
+		play.Do("load level_selsct", "frames 1");
+		return play;
+	}
+
+	[Fact]
+	public void AnUnlockedRaceStaysOpenOnTheNextLoad()
+	{
+		var play = LevelSelect(300, 12);
+		play.Do("call LevelMenu LockChecklevel2");
+		Assert.False(Active("Lock2"));
+		play.Do("wait 1.1");
+		Assert.True(Active("UnlockImage"));
+		Assert.Equal("Race 2", Text("UnlockText"));
+		play.Do("load level_selsct");
+		Assert.False(Active("Lock2"));
+		Assert.True(Active("Lock3"));
+	}
+
+	[Fact]
+	public void UnlockingWithoutEnoughSaysWhatIsNeeded()
+	{
+		var play = LevelSelect(300, 12);
+		play.Do("call LevelMenu LockChecklevel3");
+		Assert.True(Active("Lock3"));
+		Assert.Equal("You need 500 money and 14 Xp !", Text("ErrorText"));
+	}
+
+	[Fact]
+	public void StartingAnUnlockedRaceShowsTheFeeAndLoadsIt()
+	{
+		var play = LevelSelect(300, 12);
+		play.Do("call LevelMenu LockChecklevel2", "call LevelMenu Level_2");
+		Assert.True(Active("LoadingPanel"));
+		Assert.Equal("-300", Text("DeductedMoneyText"));
+		Assert.Contains("scene 2Level", play.Do("wait 0.9"));
+		Assert.Equal(1, PlayerPrefs.GetInt("RACESCOUNT"));
+		Assert.Contains("scene 1Level", LevelSelect(0, 0).Do("call LevelMenu Level_1"));
+	}
+
+	[Fact]
+	public void ALockedRaceDoesNotStartAndAStoredTwoLocksOnlyItsOwnRace()
+	{
+		var play = LevelSelect(1000, 100);
+		play.Do("call LevelMenu Level_3");
+		Assert.Equal("You need 500 money and 14 Xp !", Text("ErrorText"));
+		play.Do("call LevelMenu LockChecklevel3", "call LevelMenu LockChecklevel4");
+		PlayerPrefs.SetInt("LocksCheck[4]", 2);
+		play.Do("call LevelMenu Level_4");
+		Assert.False(Active("LoadingPanel"));
+		Assert.Equal("You need 800 money and 20 Xp !", Text("ErrorText"));
+		play.Do("call LevelMenu Level_3");
+		Assert.True(Active("LoadingPanel"));
+	}
+
+	// A wait in force whose end has not come, at any hour: minute 60 never comes.
+	static void Waiting()
+	{
+		PlayerPrefs.SetInt("WaitingCheck", 1);
+		PlayerPrefs.SetInt("WaitingCheck1", 1);
+		PlayerPrefs.SetInt("OldDate", DateTime.Now.Day + 1);
+		PlayerPrefs.SetInt("WaitingTime", DateTime.Now.Hour);
+		PlayerPrefs.SetInt("WaitingTimeMin", 60);
+	}
+
+	[Fact]
+	public void FiveRacesSetATwoHourWait()
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("RACESCOUNT", 5);
+		play.Do("load level_selsct", "frames 1");
+		Assert.Equal((DateTime.Now.Hour + 2) % 24, PlayerPrefs.GetInt("WaitingTime"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RACESCOUNT"));
+	}
+
+	[Fact]
+	public void WhileWaitingRacesAskForAPlugAndAPlugEndsTheWait()
+	{
+		var play = new Play();
+		Waiting();
+		PlayerPrefs.SetInt("PLUGS", 3);
+		play.Do("load level_selsct", "frames 1");
+		Assert.True(Active("WaitingPanel"));
+		Assert.Contains("Your Rickshaw has been Tuned!", play.Log.ToString());
+		Assert.Contains("every 7200 s", play.Log.ToString());
+		Assert.DoesNotContain("scene 1Level", play.Do("call LevelMenu Level_1"));
+		Assert.True(Active("PlugPanel"));
+		play.Do("call TimeToPlay UsePlug", "frames 1");
+		Assert.False(Active("WaitingPanel"));
+		Assert.Equal(2, PlayerPrefs.GetInt("PLUGS"));
+		play.Do("call PlugClose ClosePlugPanel");
+		Assert.False(Active("PlugPanel"));
+		Assert.Contains("scene 1Level", play.Do("call LevelMenu Level_1"));
+	}
+
+	[Fact]
+	public void ReplayWhileWaitingShowsThePlugPanel()
+	{
+		var play = new Play();
+		Waiting();
+		play.Do("load Winmenu", "call WinMenu replay");
+		Assert.Equal("Winmenu", Application.loadedLevelName);
+		Assert.True(Active("PlugPanel"));
+	}
+
+	[Fact]
+	public void EachOfTheFourTipsShows()
+	{
+		var play = new Play();
+		var seen = new HashSet<string>();
+		for (int i = 0; i < 200 && seen.Count < 4; i++)
+		{
+			play.Do("load level_selsct");
+			seen.Add(Text("TipText"));
+		}
+		Assert.Equal(4, seen.Count);
+	}
+
+	[Theory]
+	[InlineData(10, 300, "CongratsPanel", 0)]
+	[InlineData(10, 299, "RequiredXpPanel", 10)]
+	[InlineData(9, 300, "NeedPlugsPanel", 9)]
+	public void TheUpgradeNeedsTenPlugsAndThreeHundredXp(int plugs, int xp, string panel, int plugsLeft)
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("PLUGS", plugs);
+		PlayerPrefs.SetInt("TOTAL_XP", xp);
+		play.Do("load menu", "frames 1", "call Garage UpgradeEngine");
+		Assert.True(Active(panel));
+		Assert.Equal(plugsLeft, PlayerPrefs.GetInt("PLUGS"));
+		Assert.Equal(panel == "CongratsPanel" ? 2 : 0, PlayerPrefs.GetInt("UpGradedEngineSpeed"));
+	}
+
+	[Fact]
+	public void TheXpPromptCountsWhatIsMissingAndBDowngrades()
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("TOTAL_XP", 250);
+		PlayerPrefs.SetInt("UpGradedEngineSpeed", 2);
+		play.Do("load menu", "press b", "frames 1");
+		Assert.Equal("You Need 50 XP More To Upgrade the Rickshaw !", Text("XPTEXT"));
+		Assert.Equal(0, PlayerPrefs.GetInt("UpGradedEngineSpeed"));
+	}
+
+	[Fact]
+	public void DownClearsAndUpAddsAHundred()
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("MONEY", 500);
+		PlayerPrefs.SetInt("PLUGS", 4);
+		play.Do("load menu", "press down", "frames 1");
+		Assert.Equal(0, PlayerPrefs.GetInt("MONEY"));
+		Assert.Equal(0, PlayerPrefs.GetInt("PLUGS"));
+		play.Do("load level_selsct", "press up", "frames 1");
+		Assert.Equal(100, PlayerPrefs.GetInt("MONEY"));
+		Assert.Equal(100, PlayerPrefs.GetInt("TOTAL_XP"));
+		play.Do("load 1Level", "press down", "frames 1");
+		Assert.Equal(0, PlayerPrefs.GetInt("MONEY"));
+	}
+
+	[Theory]
+	[InlineData(4, "1")]
+	[InlineData(5, "0")]
+	public void PlugsTextIsOneAfterExactlyFourPerfectShifts(int perfect, string shown)
+	{
+		var play = new Play();
+		PlayerPrefs.SetInt("PerfectShiftCount", perfect);
+		play.Do("load Winmenu");
+		Assert.Equal(shown, Text("PlugText"));
+	}
+}
