@@ -6,8 +6,6 @@ using Xunit;
 
 public class LevelTests
 {
-	static string Text(string name) { return Play.Get<Text>(name).text; }
-	static bool Active(string name) { return Play.Find(name).activeInHierarchy; }
 
 	static Play LevelSelect(int money, int xp)
 	{
@@ -23,13 +21,13 @@ public class LevelTests
 	{
 		var play = LevelSelect(300, 12);
 		play.Do("call LevelMenu LockChecklevel2");
-		Assert.False(Active("Lock2"));
+		Assert.False(Play.Active("Lock2"));
 		play.Do("wait 1.1");
-		Assert.True(Active("UnlockImage"));
-		Assert.Equal("Race 2", Text("UnlockText"));
+		Assert.True(Play.Active("UnlockImage"));
+		Assert.Equal("Race 2", Play.Text("UnlockText"));
 		play.Do("load level_selsct");
-		Assert.False(Active("Lock2"));
-		Assert.True(Active("Lock3"));
+		Assert.False(Play.Active("Lock2"));
+		Assert.True(Play.Active("Lock3"));
 	}
 
 	[Fact]
@@ -37,8 +35,8 @@ public class LevelTests
 	{
 		var play = LevelSelect(300, 12);
 		play.Do("call LevelMenu LockChecklevel3");
-		Assert.True(Active("Lock3"));
-		Assert.Equal("You need 500 money and 14 Xp !", Text("ErrorText"));
+		Assert.True(Play.Active("Lock3"));
+		Assert.Equal("You need 500 money and 14 Xp !", Play.Text("ErrorText"));
 	}
 
 	[Fact]
@@ -46,8 +44,8 @@ public class LevelTests
 	{
 		var play = LevelSelect(300, 12);
 		play.Do("call LevelMenu LockChecklevel2", "call LevelMenu Level_2");
-		Assert.True(Active("LoadingPanel"));
-		Assert.Equal("-300", Text("DeductedMoneyText"));
+		Assert.True(Play.Active("LoadingPanel"));
+		Assert.Equal("-300", Play.Text("DeductedMoneyText"));
 		Assert.Contains("scene 2Level", play.Do("wait 0.9"));
 		Assert.Equal(1, PlayerPrefs.GetInt("RACESCOUNT"));
 		Assert.Contains("scene 1Level", LevelSelect(0, 0).Do("call LevelMenu Level_1"));
@@ -58,14 +56,14 @@ public class LevelTests
 	{
 		var play = LevelSelect(1000, 100);
 		play.Do("call LevelMenu Level_3");
-		Assert.Equal("You need 500 money and 14 Xp !", Text("ErrorText"));
+		Assert.Equal("You need 500 money and 14 Xp !", Play.Text("ErrorText"));
 		play.Do("call LevelMenu LockChecklevel3", "call LevelMenu LockChecklevel4");
 		PlayerPrefs.SetInt("LocksCheck[4]", 2);
 		play.Do("call LevelMenu Level_4");
-		Assert.False(Active("LoadingPanel"));
-		Assert.Equal("You need 800 money and 20 Xp !", Text("ErrorText"));
+		Assert.False(Play.Active("LoadingPanel"));
+		Assert.Equal("You need 800 money and 20 Xp !", Play.Text("ErrorText"));
 		play.Do("call LevelMenu Level_3");
-		Assert.True(Active("LoadingPanel"));
+		Assert.True(Play.Active("LoadingPanel"));
 	}
 
 	// A wait in force whose end has not come, at any hour: minute 60 never comes.
@@ -95,16 +93,16 @@ public class LevelTests
 		Waiting();
 		PlayerPrefs.SetInt("PLUGS", 3);
 		play.Do("load level_selsct", "frames 1");
-		Assert.True(Active("WaitingPanel"));
+		Assert.True(Play.Active("WaitingPanel"));
 		Assert.Contains("Your Rickshaw has been Tuned!", play.Log.ToString());
 		Assert.Contains("every 7200 s", play.Log.ToString());
 		Assert.DoesNotContain("scene 1Level", play.Do("call LevelMenu Level_1"));
-		Assert.True(Active("PlugPanel"));
+		Assert.True(Play.Active("PlugPanel"));
 		play.Do("call TimeToPlay UsePlug", "frames 1");
-		Assert.False(Active("WaitingPanel"));
+		Assert.False(Play.Active("WaitingPanel"));
 		Assert.Equal(2, PlayerPrefs.GetInt("PLUGS"));
 		play.Do("call PlugClose ClosePlugPanel");
-		Assert.False(Active("PlugPanel"));
+		Assert.False(Play.Active("PlugPanel"));
 		Assert.Contains("scene 1Level", play.Do("call LevelMenu Level_1"));
 	}
 
@@ -115,7 +113,7 @@ public class LevelTests
 		Waiting();
 		play.Do("load Winmenu", "call WinMenu replay");
 		Assert.Equal("Winmenu", Application.loadedLevelName);
-		Assert.True(Active("PlugPanel"));
+		Assert.True(Play.Active("PlugPanel"));
 	}
 
 	[Fact]
@@ -126,7 +124,7 @@ public class LevelTests
 		for (int i = 0; i < 200 && seen.Count < 4; i++)
 		{
 			play.Do("load level_selsct");
-			seen.Add(Text("TipText"));
+			seen.Add(Play.Text("TipText"));
 		}
 		Assert.Equal(4, seen.Count);
 	}
@@ -141,7 +139,7 @@ public class LevelTests
 		PlayerPrefs.SetInt("PLUGS", plugs);
 		PlayerPrefs.SetInt("TOTAL_XP", xp);
 		play.Do("load menu", "frames 1", "call Garage UpgradeEngine");
-		Assert.True(Active(panel));
+		Assert.True(Play.Active(panel));
 		Assert.Equal(plugsLeft, PlayerPrefs.GetInt("PLUGS"));
 		Assert.Equal(panel == "CongratsPanel" ? 2 : 0, PlayerPrefs.GetInt("UpGradedEngineSpeed"));
 	}
@@ -153,7 +151,7 @@ public class LevelTests
 		PlayerPrefs.SetInt("TOTAL_XP", 250);
 		PlayerPrefs.SetInt("UpGradedEngineSpeed", 2);
 		play.Do("load menu", "press b", "frames 1");
-		Assert.Equal("You Need 50 XP More To Upgrade the Rickshaw !", Text("XPTEXT"));
+		Assert.Equal("You Need 50 XP More To Upgrade the Rickshaw !", Play.Text("XPTEXT"));
 		Assert.Equal(0, PlayerPrefs.GetInt("UpGradedEngineSpeed"));
 	}
 
@@ -181,6 +179,6 @@ public class LevelTests
 		var play = new Play();
 		PlayerPrefs.SetInt("PerfectShiftCount", perfect);
 		play.Do("load Winmenu");
-		Assert.Equal(shown, Text("PlugText"));
+		Assert.Equal(shown, Play.Text("PlugText"));
 	}
 }

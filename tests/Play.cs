@@ -51,4 +51,6 @@ public class Play
 
 	public static GameObject Find(string name) { return Engine.All.First(o => o.name == name); }
 	public static T Get<T>(string name) { return Find(name).GetComponent<T>(); }
+	public static string Text(string name) { return Get<UnityEngine.UI.Text>(name).text; }
+	public static bool Active(string name) { return Find(name).activeInHierarchy; }
 }

@@ -4,8 +4,6 @@ using Xunit;
 
 public class RaceTests
 {
-	static string Text(string name) { return Play.Get<Text>(name).text; }
-	static bool Active(string name) { return Play.Find(name).activeInHierarchy; }
 	static NewBehaviourScript Rickshaw { get { return Play.Get<NewBehaviourScript>("Interior"); } }
 
 	// The README's won race: up held, a pressed with the rpm in the perfect band.
@@ -23,7 +21,7 @@ public class RaceTests
 		Assert.False(Play.Get<Button>("GearButton").interactable);
 		play.Do("wait 2.1", "press a", "frames 1");
 		Assert.True(Play.Get<Button>("GearButton").interactable);
-		Assert.Equal("Perfect Shift", Text("PerfectShift"));
+		Assert.Equal("Perfect Shift", Play.Text("PerfectShift"));
 		Assert.Equal(1, PlayerPrefs.GetInt("PerfectShiftCount"));
 		Assert.True(Play.Find("Interior").transform.position.z > 0);
 		play.Do("release up");
@@ -38,7 +36,7 @@ public class RaceTests
 		play.Do("wait 3.5");
 		Rickshaw.rpm_speed = 0.7f;
 		play.Do("press a", "frames 1");
-		Assert.Equal(rating, Text(label));
+		Assert.Equal(rating, Play.Text(label));
 	}
 
 	[Theory]
@@ -70,7 +68,7 @@ public class RaceTests
 	{
 		var play = new Play("1Level");
 		DriveToTheFinish(play);
-		Assert.Equal("You Won", Text("WinOrLoseText"));
+		Assert.Equal("You Won", Play.Text("WinOrLoseText"));
 		Assert.Equal(300, PlayerPrefs.GetInt("MONEY"));
 		Assert.Equal(12, PlayerPrefs.GetInt("TOTAL_XP"));
 		Assert.Equal(1, Play.Get<special>("Progress").local_x);
@@ -84,9 +82,9 @@ public class RaceTests
 		var play = new Play();
 		PlayerPrefs.SetInt("MONEY", 100);
 		play.Do("load 1Level", "wait 34");
-		Assert.Equal("", Text("WinOrLoseText"));
+		Assert.Equal("", Play.Text("WinOrLoseText"));
 		play.Do("wait 3");
-		Assert.Equal("You Lost", Text("WinOrLoseText"));
+		Assert.Equal("You Lost", Play.Text("WinOrLoseText"));
 		Assert.Equal(0, PlayerPrefs.GetInt("MONEY"));
 	}
 
@@ -95,9 +93,9 @@ public class RaceTests
 	{
 		var play = new Play("1Level");
 		play.Do("hold up", "wait 29.5");
-		Assert.False(Active("Smoke"));
+		Assert.False(Play.Active("Smoke"));
 		play.Do("wait 1.5", "release up");
-		Assert.True(Active("Smoke"));
+		Assert.True(Play.Active("Smoke"));
 		Assert.False(Play.Get<enigneblow>("Engine").local_engine_check);
 	}
 
@@ -121,11 +119,11 @@ public class RaceTests
 		play.Do("wait 1");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(z, Play.Find("BODY").transform.position.z);
-		Assert.True(Active("PauseText"));
+		Assert.True(Play.Active("PauseText"));
 		Assert.False(Play.Get<AudioSource>("Interior").isPlaying);
 		play.Do("call Touch pause", "frames 2");
 		Assert.Equal(1, Time.timeScale);
-		Assert.False(Active("PauseText"));
+		Assert.False(Play.Active("PauseText"));
 		Assert.True(Play.Get<AudioSource>("Interior").isPlaying);
 	}
 
@@ -184,7 +182,7 @@ public class RaceTests
 	{
 		var play = new Play("1Level");
 		play.Do("fps " + fps, "wait 10");
-		Assert.Equal(kept, Active("Scenery"));
+		Assert.Equal(kept, Play.Active("Scenery"));
 	}
 
 	[Fact]

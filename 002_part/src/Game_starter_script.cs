@@ -9,7 +9,7 @@ public class Game_starter_script : MonoBehaviour
 		public bool paused;
 		[System.NonSerialized]
 		public static bool PushAt0Gear;
-		public float StartTime;
+		float StartTime;
 	virtual public void Start ()
 	{
 		// Static flags outlive a scene, so a new race clears them.
