@@ -192,9 +192,8 @@ namespace UnityEngine
 			{
 				Component n = c == source.transform && c.GetType() == typeof(Transform) ? copy.transform : (Component)Activator.CreateInstance(c.GetType());
 				map[c] = n;
-				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-						if (t != typeof(MonoBehaviour) && f.Name != "children") f.SetValue(n, f.GetValue(c));
+				foreach (var f in Fields(c.GetType()))
+					if (f.DeclaringType != typeof(MonoBehaviour) && f.Name != "children") f.SetValue(n, f.GetValue(c));
 				if (n != copy.transform) copy.Attach(n);
 			}
 			copy.transform.SetParent(parent);
@@ -206,12 +205,19 @@ namespace UnityEngine
 		internal static void Remap(Dictionary<object, object> map)
 		{
 			foreach (var n in map.Values.OfType<Component>())
-				for (Type t = n.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-					{
-						object v = f.GetValue(n);
-						if (v != null && !(v is Transform && f.DeclaringType == typeof(Transform)) && map.TryGetValue(v, out object mapped)) f.SetValue(n, mapped);
-					}
+				foreach (var f in Fields(n.GetType()))
+				{
+					object v = f.GetValue(n);
+					if (v != null && !(v is Transform && f.DeclaringType == typeof(Transform)) && map.TryGetValue(v, out object mapped)) f.SetValue(n, mapped);
+				}
+		}
+
+		// A component's own fields, at every access level, below Component.
+		static IEnumerable<FieldInfo> Fields(Type type)
+		{
+			for (Type t = type; t != typeof(Component); t = t.BaseType)
+				foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+					yield return f;
 		}
 	}
 

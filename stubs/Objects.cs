@@ -17,7 +17,7 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? (original as Component).gameObject;
 			var map = new Dictionary<object, object>();
-			GameObject copy = Engine.Clone(source, null, map);
+			Engine.Clone(source, null, map);
 			Engine.Remap(map);
 			return (T)map[original];
 		}
@@ -50,8 +50,9 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			bool turnsActive = value && !activeSelfFlag;
 			activeSelfFlag = value;
-			if (value) Engine.AwakeObjects();
+			if (turnsActive) Engine.AwakeObjects();
 		}
 
 		public T AddComponent<T>() where T : Component, new()
