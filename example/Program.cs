@@ -107,8 +107,10 @@ public class Player
 	// A slider dragged to a value, as the player moves it.
 	void Slide(string name, string value)
 	{
-		var slider = Find(name)?.GetComponent<Slider>();
-		if (slider == null) { output.WriteLine("no Slider " + name); return; }
+		var go = Find(name);
+		if (go == null) return;
+		var slider = go.GetComponent<Slider>();
+		if (slider == null) { output.WriteLine(name + " has no Slider"); return; }
 		slider.value = Number(value);
 		output.WriteLine(name + " " + value);
 	}
@@ -116,8 +118,10 @@ public class Player
 	// A toggle tapped: it flips.
 	void Toggle(string name)
 	{
-		var toggle = Find(name)?.GetComponent<Toggle>();
-		if (toggle == null) { output.WriteLine("no Toggle " + name); return; }
+		var go = Find(name);
+		if (go == null) return;
+		var toggle = go.GetComponent<Toggle>();
+		if (toggle == null) { output.WriteLine(name + " has no Toggle"); return; }
 		toggle.isOn = !toggle.isOn;
 		output.WriteLine(name + (toggle.isOn ? " on" : " off"));
 	}
