@@ -37,7 +37,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Values[key] = value; }
 		public static void SetFloat(string key, float value) { Values[key] = value; }
 		public static void SetString(string key, string value) { Values[key] = value; }
-		public static int GetInt(string key) { return Values.TryGetValue(key, out object v) && v is int i ? i : 0; }
+		public static int GetInt(string key, int defaultValue = 0) { return Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
 		public static float GetFloat(string key) { return Values.TryGetValue(key, out object v) && v is float f ? f : 0; }
 		public static string GetString(string key) { return Values.TryGetValue(key, out object v) && v is string s ? s : ""; }
 		public static void DeleteAll() { Values.Clear(); }

@@ -66,24 +66,39 @@ public class LevelTests
 		Assert.True(Play.Active("LoadingPanel"));
 	}
 
-	// A wait in force whose end has not come, at any hour: minute 60 never comes.
-	static void Waiting()
+	static void Waiting(int day, int hour, int minute)
 	{
 		PlayerPrefs.SetInt("WaitingCheck", 1);
 		PlayerPrefs.SetInt("WaitingCheck1", 1);
-		PlayerPrefs.SetInt("OldDate", DateTime.Now.Day + 1);
-		PlayerPrefs.SetInt("WaitingTime", DateTime.Now.Hour);
-		PlayerPrefs.SetInt("WaitingTimeMin", 60);
+		PlayerPrefs.SetInt("OldDate", day);
+		PlayerPrefs.SetInt("WaitingTime", hour);
+		PlayerPrefs.SetInt("WaitingTimeMin", minute);
 	}
+
+	// A wait in force, as one begun at 22:00 leaves it: it ends tomorrow at midnight.
+	static void Waiting() { Waiting(DateTime.Now.Day + 1, 0, 0); }
 
 	[Fact]
 	public void FiveRacesSetATwoHourWait()
 	{
 		var play = new Play();
 		PlayerPrefs.SetInt("RACESCOUNT", 5);
-		play.Do("load level_selsct", "frames 1");
+		play.Do("load level_selsct", "frames 3");
 		Assert.Equal((DateTime.Now.Hour + 2) % 24, PlayerPrefs.GetInt("WaitingTime"));
 		Assert.Equal(0, PlayerPrefs.GetInt("RACESCOUNT"));
+		Assert.True(Play.Active("WaitingPanel"));
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(play.Log.ToString(), "Tuned!, in 7200 s, every 7200 s"));
+	}
+
+	[Fact]
+	public void AWaitWhoseDeadlineHasPassedEnds()
+	{
+		var play = new Play();
+		var now = DateTime.Now;
+		// 59 minutes ago: an earlier hour, a later minute.
+		Waiting(now.Day, now.Hour - 1, now.Minute + 1);
+		play.Do("load level_selsct", "frames 1");
+		Assert.False(Play.Active("WaitingPanel"));
 	}
 
 	[Fact]
@@ -91,13 +106,13 @@ public class LevelTests
 	{
 		var play = new Play();
 		Waiting();
-		PlayerPrefs.SetInt("PLUGS", 3);
 		play.Do("load level_selsct", "frames 1");
 		Assert.True(Play.Active("WaitingPanel"));
-		Assert.Contains("Your Rickshaw has been Tuned!", play.Log.ToString());
-		Assert.Contains("every 7200 s", play.Log.ToString());
 		Assert.DoesNotContain("scene 1Level", play.Do("call LevelMenu Level_1"));
 		Assert.True(Play.Active("PlugPanel"));
+		play.Do("call TimeToPlay UsePlug", "frames 1");
+		Assert.True(Play.Active("WaitingPanel"));
+		PlayerPrefs.SetInt("PLUGS", 3);
 		play.Do("call TimeToPlay UsePlug", "frames 1");
 		Assert.False(Play.Active("WaitingPanel"));
 		Assert.Equal(2, PlayerPrefs.GetInt("PLUGS"));
@@ -142,6 +157,7 @@ public class LevelTests
 		Assert.True(Play.Active(panel));
 		Assert.Equal(plugsLeft, PlayerPrefs.GetInt("PLUGS"));
 		Assert.Equal(panel == "CongratsPanel" ? 2 : 0, PlayerPrefs.GetInt("UpGradedEngineSpeed"));
+		Assert.Equal(panel == "CongratsPanel" ? 20 : 0, PlayerPrefs.GetInt("EnginePower"));
 	}
 
 	[Fact]

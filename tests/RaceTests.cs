@@ -24,7 +24,9 @@ public class RaceTests
 		Assert.Equal("Perfect Shift", Play.Text("PerfectShift"));
 		Assert.Equal(1, PlayerPrefs.GetInt("PerfectShiftCount"));
 		Assert.True(Play.Find("Interior").transform.position.z > 0);
-		play.Do("release up");
+		var texture = Rickshaw.rt;
+		play.Do("frames 1", "release up");
+		Assert.Same(texture, Rickshaw.rt);
 	}
 
 	[Theory]
@@ -69,8 +71,8 @@ public class RaceTests
 		var play = new Play("1Level");
 		DriveToTheFinish(play);
 		Assert.Equal("You Won", Play.Text("WinOrLoseText"));
-		Assert.Equal(300, PlayerPrefs.GetInt("MONEY"));
-		Assert.Equal(12, PlayerPrefs.GetInt("TOTAL_XP"));
+		Assert.Equal(500, PlayerPrefs.GetInt("MONEY"));
+		Assert.Equal(22, PlayerPrefs.GetInt("TOTAL_XP"));
 		Assert.Equal(1, Play.Get<special>("Progress").local_x);
 		Assert.Contains("scene Winmenu", play.Do("wait 2"));
 		Assert.Contains("Analytics: screen Level 1", play.Log.ToString());

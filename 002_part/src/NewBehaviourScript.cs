@@ -762,7 +762,8 @@ public class NewBehaviourScript : MonoBehaviour
         }
 
 
-        rt = new RenderTexture(50, 50, 16, RenderTextureFormat.ARGB32);
+        if (rt == null)
+            rt = new RenderTexture(50, 50, 16, RenderTextureFormat.ARGB32);
         rt.Create();
 
         // The needle flag follows the current rpm every frame, and only the perfect band sets it.

@@ -42,7 +42,7 @@ public class TimeToPlayScript : MonoBehaviour {
 		RacesText.GetComponent<Text>().text ="RacesOunt  "+ PlayerPrefs.GetInt("RACESCOUNT");
 
 		Plugs = PlayerPrefs.GetInt("PLUGS");
-		// Clamps a negative plug count, which UsePlug can create, back to zero.
+		// Clamps a negative plug count back to zero.
 		if(Plugs<=0)
 		{
 		Plugs = 0;
@@ -61,15 +61,13 @@ public class TimeToPlayScript : MonoBehaviour {
 
 
 		// After five races the deadline is two hours ahead with the same minute, e.g. 14:30 waits
-		// until 16:30. It is stored and the race count is reset.
+		// until 16:30. It is stored, the race count is reset and the notification is sent once.
 		if(RacesCount>=5)
 		{
 		WaitingTime = (CurTime+2);
 
-			// OldDate is set to tomorrow only when the deadline hour passes 12, otherwise the
-			// stored value is kept.
-			if(WaitingTime>12)
-			OldDate = (CurrDate+1);
+			// OldDate is the deadline's day: tomorrow only when the deadline hour passes midnight.
+			OldDate = (CurrDate+WaitingTime/24);
 
 			WaitingTime %=24;
 			WaitingTimeMin = CurTimeMin;
@@ -85,15 +83,15 @@ public class TimeToPlayScript : MonoBehaviour {
 
 			PlayerPrefs.SetInt("RACESCOUNT",0);
 		RacesCount = 0;
+		SendNotification(3600*2);  //seconds
 		}
 
 		OldDate = PlayerPrefs.GetInt("OldDate");
 		WaitingTime = PlayerPrefs.GetInt("WaitingTime");
 		WaitingTimeMin = PlayerPrefs.GetInt("WaitingTimeMin");
 
-		// The wait ends only when day, hour and minute are each at or past the deadline, compared
-		// field by field, not as one time value.
-		if(CurrDate>=OldDate&&CurTime>=WaitingTime&&CurTimeMin>=WaitingTimeMin)
+		// The wait ends once day, hour and minute, taken as one time value, reach the deadline.
+		if(CurrDate*1440+CurTime*60+CurTimeMin>=OldDate*1440+WaitingTime*60+WaitingTimeMin)
 		{
 			PlayerPrefs.SetInt("WaitingCheck",0);
 			PlayerPrefs.SetInt("WaitingCheck1",0);
@@ -101,13 +99,14 @@ public class TimeToPlayScript : MonoBehaviour {
 		}
 
 
-		// Before the stored day, both hours are shifted back by 12 and compared again.
-		if(CurrDate<OldDate)
+		// A stored day past tomorrow is last month's: both hours are shifted back by 12 and hour
+		// and minute are compared again.
+		if(CurrDate+1<OldDate)
 		{
 			WaitingTime-=12;
 			CurTime -=12;
 
-			if(CurTime>=WaitingTime&&CurTimeMin>=WaitingTimeMin)
+			if(CurTime*60+CurTimeMin>=WaitingTime*60+WaitingTimeMin)
 			{
 				PlayerPrefs.SetInt("WaitingCheck",0);
 				PlayerPrefs.SetInt("WaitingCheck1",0);
@@ -125,12 +124,10 @@ public class TimeToPlayScript : MonoBehaviour {
 
 		WaitingCheck = PlayerPrefs.GetInt("WaitingCheck");
 
-		// While waiting, the panel shows and the two-hour repeating notification is cancelled and
-		// sent again every frame.
+		// While waiting, the panel shows; the notification was sent when the wait began.
 		if(WaitingCheck==1)
 		{
 			WaitingPanel.active = true;
-			SendNotification(3600*2);  //seconds
 		}
 		if(WaitingCheck==0)
 		{
@@ -141,14 +138,16 @@ public class TimeToPlayScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Spending one plug ends the wait at once and clears the race count; the plug count may go
-	/// below zero here.
+	/// Spending one plug ends the wait at once and clears the race count; with no plug left,
+	/// nothing changes.
 	/// </summary>
 	public void UsePlug()
 	{
 		int x =0;
 		RacesCount = 0;
 		x = PlayerPrefs.GetInt("PLUGS");
+		if(x<=0)
+		return;
 		PlayerPrefs.SetInt("PLUGS",x-1);
 		PlayerPrefs.SetInt("RACESCOUNT",0);
 
@@ -179,7 +178,7 @@ public class TimeToPlayScript : MonoBehaviour {
 
 
 		noti.repetition = a;
-		noti.delay = 0;
+		noti.delay = a;
 		noti.useSound = true;
 		noti.soundName = "shift";
 		noti.useVibration = true;

@@ -30,13 +30,10 @@ public class UpgradedRickshawScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// EnginePower rises by 20 on every call, even when the upgrade is refused.
+	/// EnginePower rises by 20 only when the upgrade is made.
 	/// </summary>
 	public void UpgradeEngine()
 	{
-		EnginePower = PlayerPrefs.GetInt("EnginePower");
-		EnginePower += 20;
-		PlayerPrefs.SetInt("EnginePower",EnginePower);
 		plugs = PlayerPrefs.GetInt("PLUGS");
 		if(plugs>=10)
 		{
@@ -46,6 +43,9 @@ public class UpgradedRickshawScript : MonoBehaviour {
 				
 				plugs = plugs - 10;
 				PlayerPrefs.SetInt("PLUGS",plugs);
+				EnginePower = PlayerPrefs.GetInt("EnginePower");
+				EnginePower += 20;
+				PlayerPrefs.SetInt("EnginePower",EnginePower);
 				UpGradedEngineSpeed = 1.7f;
 				// Convert.ToInt32 rounds 1.7 to 2 before storing.
 				PlayerPrefs.SetInt("UpGradedEngineSpeed",System.Convert.ToInt32(UpGradedEngineSpeed));

@@ -61,9 +61,9 @@ public class loadlevelscript : MonoBehaviour
 	 // back to 1 here.
 	 Time.timeScale=1;
 		LocalWinOrLose=0;
-		PlayerPrefs.GetInt("first_time");
-			// Only when first_time is 1 are money and XP seeded (200 and 10), and first_time is
-			// moved to 2 so this runs once.
+		first_time = PlayerPrefs.GetInt("first_time");
+			// Only when the stored first_time is 1 are money and XP seeded (200 and 10), and
+			// first_time is moved to 2.
 			if(first_time==1)
 			{
 				MONEY = 200;

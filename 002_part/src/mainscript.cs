@@ -77,14 +77,14 @@ public class mainscript : UnityEngine.MonoBehaviour
 		if(local_x==1 && OneTimeCheck==true)
 		{
 		
-			// The saved balance is the base, so the stored value carries earnings across sessions
-			// rather than the Main default.
-			MONEY=UnityEngine.PlayerPrefs.GetInt("MONEY");
+			// The saved balance is the base, so the stored value carries earnings across sessions;
+			// with none saved yet, the Main default of 200 is the base.
+			MONEY=UnityEngine.PlayerPrefs.GetInt("MONEY",MONEY);
 			// The net gain is the prize minus the fee, for example level 1 gives 500 - 200 = +300.
 			MONEY=MONEY+WINING_FEE[i]-ENTRY_FEE[i];
 			UnityEngine.PlayerPrefs.SetInt ("MONEY", MONEY);
 			
-			TOTAL_XP=UnityEngine.PlayerPrefs.GetInt("TOTAL_XP");
+			TOTAL_XP=UnityEngine.PlayerPrefs.GetInt("TOTAL_XP",TOTAL_XP);
 			// At level 1, the starting 10 XP plus 12 gives 22.
 			TOTAL_XP=TOTAL_XP+XP_EARNED[i];
 			
@@ -98,7 +98,7 @@ public class mainscript : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Debug.Log("lost");
 			
-			MONEY=UnityEngine.PlayerPrefs.GetInt("MONEY");
+			MONEY=UnityEngine.PlayerPrefs.GetInt("MONEY",MONEY);
 			// A loss only takes the entry fee, for example level 1 costs 200.
 			MONEY=MONEY-ENTRY_FEE[i];
 			UnityEngine.PlayerPrefs.SetInt ("MONEY", MONEY);
