@@ -58,6 +58,13 @@ public static partial class Scenes
 
 	static AudioSource Sound(GameObject go) { return go.With<AudioSource>(); }
 
+	// A slider with its handle image as the target graphic, as Unity makes one.
+	static void SliderObj(string name, GameObject parent)
+	{
+		var slider = Obj(name, parent, "slider").With<Slider>();
+		slider.targetGraphic = Obj(name + "Handle", slider.gameObject).With<Image>();
+	}
+
 	static void Story()
 	{
 		var slides = Obj("Slides").With<StorySlidesMotionScript>();
@@ -93,10 +100,10 @@ public static partial class Scenes
 		var settings = Panel("SettingsPanel", Canvas("SettingsCanvas", false));
 		Obj("MusicImage", settings).With<Image>();
 		Label("MusicText", settings, "Music");
-		Obj("MusicSlider", settings, "slider").With<Slider>();
+		SliderObj("MusicSlider", settings);
 		Obj("FXImage", settings).With<Image>();
 		Label("FXText", settings, "FX");
-		Obj("FXSlider", settings, "slider").With<Slider>();
+		SliderObj("FXSlider", settings);
 		Obj("AccelerometerImage", settings).With<Image>();
 		Label("AccelerometerText", settings, "Accelerometer");
 		var toggle = Obj("AccelerometerToggle", settings);
@@ -104,7 +111,7 @@ public static partial class Scenes
 		Obj("ToggleBackground", toggle).With<Image>();
 		Obj("Checkmark", toggle).With<Image>();
 		Label("SensitivityText", settings, "Sensitivity");
-		Obj("AccelerometerSlider", settings, "slider").With<Slider>();
+		SliderObj("AccelerometerSlider", settings);
 		ButtonObj("SettingsBackButton", settings, "backButtons");
 
 		var stats = Panel("StatsMainPanel", Canvas("StatsCanvas", false));

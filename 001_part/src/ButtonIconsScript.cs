@@ -257,9 +257,8 @@ public class ButtonIconsScript : MonoBehaviour
         sliders = GameObject.FindGameObjectsWithTag("slider");
         foreach(var item in sliders)
         {
-            // Loads a Graphic component from Resources by name and assigns it as the slider's
-            // target graphic.
-            item.GetComponent<Slider>().targetGraphic = Resources.Load<Graphic>("sliderhandle");
+            // The slider keeps its own target graphic in the scene, which takes the handle image.
+            item.GetComponent<Slider>().targetGraphic.GetComponent<Image>().sprite = Resources.Load<Sprite>("sliderhandle");
         }
 
         //changing checkmark to a certain image
