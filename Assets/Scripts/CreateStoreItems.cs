@@ -24,7 +24,7 @@ public class CreateStoreItems : MonoBehaviour
 	{
 		foreach (var item in itemList)
 		{
-			GameObject newButton = Instantiate(sampleButton) as GameObject;
+			GameObject newButton = Instantiate(sampleButton);
 			SampleButton button = newButton.GetComponent<SampleButton>();
 
 			// Entries take the store panel's width as read in Start, so later panel resizes are

@@ -25,6 +25,6 @@ public class MainMenuButtonScript : MonoBehaviour {
 	public void RestartCurrentRace()
     {
 		// Reloading the current scene by name resets all of its state.
-		Application.LoadLevel(Application.loadedLevelName.ToString ());
+		Application.LoadLevel(Application.loadedLevelName);
     }
 }

@@ -122,7 +122,7 @@ public class NewBehaviourScript : MonoBehaviour
     void Start()
     {
 
-        NameOfTheLevel = Application.loadedLevelName.ToString();   
+        NameOfTheLevel = Application.loadedLevelName;   
         // Levels 7 to 20 share one set of bands. Every other scene name falls through to the else
         // branch.
         if (NameOfTheLevel == "7Level")
@@ -401,14 +401,14 @@ public class NewBehaviourScript : MonoBehaviour
         
         Debug.Log("rpm_speed" + rpm_speed);
         ShiftSound = false;
-        local_check_click = (mera_touch.GetComponent(typeof(touchclick)) as touchclick).check_click;
+        local_check_click = mera_touch.GetComponent<touchclick>().check_click;
         local_shift_check = perfect_shift.shift_check;
-        local_paused = (mera_paused.GetComponent(typeof(Game_starter_script)) as Game_starter_script).paused;
-        engine_check = (mera_engine.GetComponent(typeof(enigneblow)) as enigneblow).local_engine_check;
+        local_paused = mera_paused.GetComponent<Game_starter_script>().paused;
+        engine_check = mera_engine.GetComponent<enigneblow>().local_engine_check;
 
 
 
-        SlowTheRickshawAfterRaceIsOver = (SlowTheRickshawAfterRaceIsOver1.GetComponent(typeof(mainscript)) as mainscript).GameFinish;
+        SlowTheRickshawAfterRaceIsOver = SlowTheRickshawAfterRaceIsOver1.GetComponent<mainscript>().GameFinish;
 
 
         // With engine_check forced false, the rest of the frame takes the coast-down branch, so
@@ -487,62 +487,62 @@ public class NewBehaviourScript : MonoBehaviour
                 // burnout 0.00099). A perfect launch changes no speed but is counted.
                 if (rpm_speed >= G1U && rpm_speed < G1D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Poor Shift";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    PoorShift.GetComponent<Text>().text = "Poor Shift";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "";
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     speed = speed - 0.00079f;
 
                 }
                 if (rpm_speed >= G2U && rpm_speed < G2D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Good Shift";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "Good Shift";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "";
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     speed = speed - 0.00089f;
 
                 }
 
                 if (rpm_speed >= G3U && rpm_speed < G3D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Perfect Shift";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "Perfect Shift";
+                    BurnoutShift.GetComponent<Text>().text = "";
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     PerfectShiftCount = PerfectShiftCount + 1;
                     PlayerPrefs.SetInt("PerfectShiftCount", PerfectShiftCount);
 
                 }
                 if (rpm_speed >= G4)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Burnout Shift";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "Burnout Shift";
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     speed = speed - 0.00099f;
 
                 }
@@ -670,50 +670,50 @@ public class NewBehaviourScript : MonoBehaviour
 
                 if (rpm_speed >= G1U && rpm_speed < G1D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Poor Shift";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
+                    PoorShift.GetComponent<Text>().text = "Poor Shift";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "";
                     PerfectShiftRpmNeedleCheck = false;
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     speed = speed - 0.00072f;
 
                 }
                 if (rpm_speed >= G2U && rpm_speed < G2D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Good Shift";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "Good Shift";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "";
                     PerfectShiftRpmNeedleCheck = false;
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     // Unlike the launch, a good shift here adds speed.
                     speed = speed + 0.0089f;
 
                 }
                 if (rpm_speed >= G3U && rpm_speed < G3D)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Perfect Shift";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "Perfect Shift";
+                    BurnoutShift.GetComponent<Text>().text = "";
                     PerfectShiftRpmNeedleCheck = true;
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
 
                     // Each perfect shift raises limit by 0.1, which lets a held accelerator push
@@ -725,17 +725,17 @@ public class NewBehaviourScript : MonoBehaviour
                 }
                 if (rpm_speed >= G4)
                 {
-                    (PoorShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (GoodShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (PerfectShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "";
-                    (BurnoutShift.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "Burnout Shift";
+                    PoorShift.GetComponent<Text>().text = "";
+                    GoodShift.GetComponent<Text>().text = "";
+                    PerfectShift.GetComponent<Text>().text = "";
+                    BurnoutShift.GetComponent<Text>().text = "Burnout Shift";
                     PerfectShiftRpmNeedleCheck = false;
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
 
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popdown");
-                    (GoodBadShiftPanel.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation).Play("popup");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popdown");
+                    GoodBadShiftPanel.GetComponent<Animation>().Play("popup");
                     speed = speed - 0.00099f;
                     
                 }

@@ -19,9 +19,9 @@ public class PlugTextScripts : MonoBehaviour
         // Only exactly four perfect shifts show "1". Any other count, including more than four,
         // shows "0".
         if (PerfectShiftCount == 4)
-            (PlugText.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "1";
+            PlugText.GetComponent<UnityEngine.UI.Text>().text = "1";
         else
-            (PlugText.GetComponent(typeof(UnityEngine.UI.Text)) as UnityEngine.UI.Text).text = "0";
+            PlugText.GetComponent<UnityEngine.UI.Text>().text = "0";
     }
 
     // Update is called once per frame

@@ -25,7 +25,7 @@ public class StorySlidesMotionScript : MonoBehaviour {
 		GameScene4.active = false;
 		x=0;
 		LastSlideCompletionTime =-5;
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 	}
 

@@ -24,7 +24,7 @@ public class enginesoundscript : MonoBehaviour
 
 	void Update ()
 {
-		my_rpm_speed =	((NewBehaviourScript) y.GetComponent(typeof(NewBehaviourScript))).rpm_speed;
+		my_rpm_speed =	y.GetComponent<NewBehaviourScript>().rpm_speed;
 
 		aud = this.transform.GetComponent<AudioSource> ();
 		

@@ -43,11 +43,11 @@ public class enigneblow : MonoBehaviour
 
 		bool t = true;
 
-		local_check_click = ((touchclick) mera_touch.GetComponent(typeof(touchclick))).check_click;
+		local_check_click = mera_touch.GetComponent<touchclick>().check_click;
 
 		local_shift_check = (perfect_shift.shift_check);
 
-		local_rpm_speed = ((NewBehaviourScript) x.GetComponent(typeof(NewBehaviourScript))).rpm_speed;
+		local_rpm_speed = x.GetComponent<NewBehaviourScript>().rpm_speed;
 
 
 	

@@ -22,7 +22,7 @@ public class gear_display : MonoBehaviour {
 	void Update ()
 	{
 
-		local_gear_box = ((NewBehaviourScript) X.GetComponent(typeof(NewBehaviourScript))).gearbox;
+		local_gear_box = X.GetComponent<NewBehaviourScript>().gearbox;
 
 		Debug.Log("local" + local_gear_box);
 

@@ -97,14 +97,14 @@ public class level_loading_menu_script : MonoBehaviour {
 	/// text, for example "Race 5".
 	/// </summary>
 	public virtual IEnumerator  OpenLock ( string RaceNo  ){
-		(LockText.GetComponent(typeof(Text)) as Text).text = RaceNo;
-		(UnlockText.GetComponent(typeof(Text)) as Text).text = RaceNo;
+		LockText.GetComponent<Text>().text = RaceNo;
+		UnlockText.GetComponent<Text>().text = RaceNo;
 		LockImage.SetActive (true);
 		// The unlock sound starts only after this first wait, so it plays together with the unlock
 		// image.
 		yield return new WaitForSeconds (1);
 		LockImage.SetActive (false);
-		(UnLockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		UnLockSound.GetComponent<AudioSource>().Play ();
 		UnlockImage.SetActive (true);
 		yield return  new WaitForSeconds(1);
 		UnlockImage.SetActive (false);
@@ -120,7 +120,7 @@ public class level_loading_menu_script : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator  ShowDeductedMoney ( string EntryFee   ){
 		DeductedMoneyText.SetActive(true);
-		(DeductedMoneyText.GetComponent(typeof(Text)) as Text).text ="-" + EntryFee;
+		DeductedMoneyText.GetComponent<Text>().text ="-" + EntryFee;
 		// counter is a field and is not reset here, so once it has reached 180 a later call still
 		// shows the text but does not move it.
 		while (counter < 180) {
@@ -163,32 +163,32 @@ public class level_loading_menu_script : MonoBehaviour {
 		// The animation is played whenever the race is affordable, even if it is already unlocked.
 		// Each lock object needs an Animation component with a "ButtonAnim" clip. A race that
 		// stops being affordable has no stop call here.
-		if (MONEY >= ENTRY_FEE [2] && TOTAL_XP >= XP_REQUIRED [2]) {(Locks[2].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [3] && TOTAL_XP >= XP_REQUIRED [3]) {(Locks[3].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [4] && TOTAL_XP >= XP_REQUIRED [4]) {(Locks[4].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [5] && TOTAL_XP >= XP_REQUIRED [5]) {(Locks[5].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [6] && TOTAL_XP >= XP_REQUIRED [6]) {(Locks[6].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [7] && TOTAL_XP >= XP_REQUIRED [7]) {(Locks[7].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [8] && TOTAL_XP >= XP_REQUIRED [8]) {(Locks[8].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [9] && TOTAL_XP >= XP_REQUIRED [9]) {(Locks[9].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [10] && TOTAL_XP >= XP_REQUIRED [10]) {(Locks[10].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [11] && TOTAL_XP >= XP_REQUIRED [11]) {(Locks[11].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [12] && TOTAL_XP >= XP_REQUIRED [12]) {(Locks[12].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [13] && TOTAL_XP >= XP_REQUIRED [13]) {(Locks[13].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [14] && TOTAL_XP >= XP_REQUIRED [14]) {(Locks[14].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [15] && TOTAL_XP >= XP_REQUIRED [15]) {(Locks[15].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [16] && TOTAL_XP >= XP_REQUIRED [16]) {(Locks[16].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [17] && TOTAL_XP >= XP_REQUIRED [17]) {(Locks[17].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [18] && TOTAL_XP >= XP_REQUIRED [18]) {(Locks[18].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [19] && TOTAL_XP >= XP_REQUIRED [19]) {(Locks[19].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
-		if (MONEY >= ENTRY_FEE [20] && TOTAL_XP >= XP_REQUIRED [20]) {(Locks[20].GetComponent (typeof(Animation)) as Animation).Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [2] && TOTAL_XP >= XP_REQUIRED [2]) {Locks[2].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [3] && TOTAL_XP >= XP_REQUIRED [3]) {Locks[3].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [4] && TOTAL_XP >= XP_REQUIRED [4]) {Locks[4].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [5] && TOTAL_XP >= XP_REQUIRED [5]) {Locks[5].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [6] && TOTAL_XP >= XP_REQUIRED [6]) {Locks[6].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [7] && TOTAL_XP >= XP_REQUIRED [7]) {Locks[7].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [8] && TOTAL_XP >= XP_REQUIRED [8]) {Locks[8].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [9] && TOTAL_XP >= XP_REQUIRED [9]) {Locks[9].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [10] && TOTAL_XP >= XP_REQUIRED [10]) {Locks[10].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [11] && TOTAL_XP >= XP_REQUIRED [11]) {Locks[11].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [12] && TOTAL_XP >= XP_REQUIRED [12]) {Locks[12].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [13] && TOTAL_XP >= XP_REQUIRED [13]) {Locks[13].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [14] && TOTAL_XP >= XP_REQUIRED [14]) {Locks[14].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [15] && TOTAL_XP >= XP_REQUIRED [15]) {Locks[15].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [16] && TOTAL_XP >= XP_REQUIRED [16]) {Locks[16].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [17] && TOTAL_XP >= XP_REQUIRED [17]) {Locks[17].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [18] && TOTAL_XP >= XP_REQUIRED [18]) {Locks[18].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [19] && TOTAL_XP >= XP_REQUIRED [19]) {Locks[19].GetComponent<Animation> ().Play ("ButtonAnim");}
+		if (MONEY >= ENTRY_FEE [20] && TOTAL_XP >= XP_REQUIRED [20]) {Locks[20].GetComponent<Animation> ().Play ("ButtonAnim");}
 	}
 
 	/// <summary>
 	/// Race 1 has no lock flag and no entry fee.
 	/// </summary>
 	public virtual void  Level_1 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
 		if(WC1 != 1){
@@ -251,8 +251,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [2].ToString () + " money" + " and " + XP_REQUIRED [2].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [2].ToString () + " money" + " and " + XP_REQUIRED [2].ToString () +" Xp !";
 
 
 		}
@@ -290,8 +290,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [3].ToString () + " money" + " and " + XP_REQUIRED [3].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [3].ToString () + " money" + " and " + XP_REQUIRED [3].ToString () +" Xp !";
 		}
 		} else{
 
@@ -328,8 +328,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [4].ToString () + " money" + " and " + XP_REQUIRED [4].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [4].ToString () + " money" + " and " + XP_REQUIRED [4].ToString () +" Xp !";
 		}
 		} else{
 
@@ -364,8 +364,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [5].ToString () + " money" + " and " + XP_REQUIRED [5].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [5].ToString () + " money" + " and " + XP_REQUIRED [5].ToString () +" Xp !";
 		}
 		} else{
 
@@ -401,8 +401,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [6].ToString () + " money" + " and " + XP_REQUIRED [6].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [6].ToString () + " money" + " and " + XP_REQUIRED [6].ToString () +" Xp !";
 		}
 		} else{
 
@@ -433,8 +433,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [7].ToString () + " money" + " and " + XP_REQUIRED [7].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [7].ToString () + " money" + " and " + XP_REQUIRED [7].ToString () +" Xp !";
 		}
 		} else{
 
@@ -468,8 +468,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [8].ToString () + " money" + " and " + XP_REQUIRED [8].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [8].ToString () + " money" + " and " + XP_REQUIRED [8].ToString () +" Xp !";
 
 
 		}
@@ -503,8 +503,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [9].ToString () + " money" + " and " + XP_REQUIRED [9].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [9].ToString () + " money" + " and " + XP_REQUIRED [9].ToString () +" Xp !";
 
 
 		}
@@ -538,8 +538,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [10].ToString () + " money" + " and " + XP_REQUIRED [10].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [10].ToString () + " money" + " and " + XP_REQUIRED [10].ToString () +" Xp !";
 
 
 		}
@@ -571,8 +571,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [11].ToString () + " money" + " and " + XP_REQUIRED [11].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [11].ToString () + " money" + " and " + XP_REQUIRED [11].ToString () +" Xp !";
 
 
 		}
@@ -607,8 +607,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [12].ToString () + " money" + " and " + XP_REQUIRED [12].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [12].ToString () + " money" + " and " + XP_REQUIRED [12].ToString () +" Xp !";
 
 
 		}
@@ -644,8 +644,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [13].ToString () + " money" + " and " + XP_REQUIRED [13].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [13].ToString () + " money" + " and " + XP_REQUIRED [13].ToString () +" Xp !";
 
 
 		}
@@ -677,8 +677,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [14].ToString () + " money" + " and " + XP_REQUIRED [14].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [14].ToString () + " money" + " and " + XP_REQUIRED [14].ToString () +" Xp !";
 
 
 		}
@@ -712,8 +712,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 			} else { 
 				
-				(error_panel.GetComponent (typeof(Animation)) as Animation).Play ("popdown");
-				(error_text.GetComponent (typeof(Text)) as Text).text = "You need " + ENTRY_FEE [15].ToString () + " money" + " and " + XP_REQUIRED [15].ToString () + " Xp !";
+				error_panel.GetComponent<Animation> ().Play ("popdown");
+				error_text.GetComponent<Text> ().text = "You need " + ENTRY_FEE [15].ToString () + " money" + " and " + XP_REQUIRED [15].ToString () + " Xp !";
 
 
 			}
@@ -745,8 +745,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [16].ToString () + " money" + " and " + XP_REQUIRED [16].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [16].ToString () + " money" + " and " + XP_REQUIRED [16].ToString () +" Xp !";
 
 
 		}
@@ -781,8 +781,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [17].ToString () + " money" + " and " + XP_REQUIRED [17].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [17].ToString () + " money" + " and " + XP_REQUIRED [17].ToString () +" Xp !";
 
 
 		}
@@ -816,8 +816,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [18].ToString () + " money" + " and " + XP_REQUIRED [18].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [18].ToString () + " money" + " and " + XP_REQUIRED [18].ToString () +" Xp !";
 
 
 		}
@@ -851,8 +851,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [19].ToString () + " money" + " and " + XP_REQUIRED [19].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [19].ToString () + " money" + " and " + XP_REQUIRED [19].ToString () +" Xp !";
 
 
 		}
@@ -887,8 +887,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 				
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [20].ToString () + " money" + " and " + XP_REQUIRED [20].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [20].ToString () + " money" + " and " + XP_REQUIRED [20].ToString () +" Xp !";
 
 
 		}
@@ -906,7 +906,7 @@ public class level_loading_menu_script : MonoBehaviour {
 	/// panel with the "popdown" clip.
 	/// </summary>
 	public virtual void  popup (){
-		(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popup");
+		error_panel.GetComponent<Animation>().Play ("popup");
 	}
 
 	/// <summary>
@@ -921,7 +921,7 @@ public class level_loading_menu_script : MonoBehaviour {
 	/// Races 3 to 20 follow the same pattern with their own index.
 	/// </summary>
 	public virtual void  LockChecklevel2 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		// Unlocking only checks the balance. Nothing is taken away, so the same fee is checked
 		// again when the race is started.
 		if (MONEY >= ENTRY_FEE [2] && TOTAL_XP >= XP_REQUIRED [2]) {
@@ -940,15 +940,15 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [2].ToString () + " money" + " and " + XP_REQUIRED [2].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [2].ToString () + " money" + " and " + XP_REQUIRED [2].ToString () +" Xp !";
 
 
 		}
 	}
 
 	public virtual void LockChecklevel3 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [3] && TOTAL_XP >= XP_REQUIRED [3]) {
 
 			StartCoroutine ( OpenLock ("Race 3"));
@@ -960,14 +960,14 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [3].ToString () + " money" + " and " + XP_REQUIRED [3].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [3].ToString () + " money" + " and " + XP_REQUIRED [3].ToString () +" Xp !";
 
 		}
 	}
 
 	public virtual void LockChecklevel4 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [4] && TOTAL_XP >= XP_REQUIRED [4]) {
 
 			StartCoroutine ( OpenLock ("Race 4"));
@@ -979,8 +979,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [4].ToString () + " money" + " and " + XP_REQUIRED [4].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [4].ToString () + " money" + " and " + XP_REQUIRED [4].ToString () +" Xp !";
 
 		}
 	}
@@ -988,7 +988,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel5 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [5] && TOTAL_XP >= XP_REQUIRED [5]) {
 
 		StartCoroutine ( OpenLock ("Race 5"));
@@ -998,8 +998,8 @@ public class level_loading_menu_script : MonoBehaviour {
 		PlayerPrefs.SetInt("Locks[5].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [5].ToString () + " money" + " and " + XP_REQUIRED [5].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [5].ToString () + " money" + " and " + XP_REQUIRED [5].ToString () +" Xp !";
 
 		}
 	}
@@ -1008,7 +1008,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel6 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [6] && TOTAL_XP >= XP_REQUIRED [6]) {
 
 			StartCoroutine ( OpenLock ("Race 6"));
@@ -1018,14 +1018,14 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[6].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [6].ToString () + " money" + " and " + XP_REQUIRED [6].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [6].ToString () + " money" + " and " + XP_REQUIRED [6].ToString () +" Xp !";
 		}
 	}
 
 
 	public virtual void LockChecklevel7 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [7] && TOTAL_XP >= XP_REQUIRED [7]) {
 
 			StartCoroutine ( OpenLock ("Race 7"));
@@ -1036,8 +1036,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [7].ToString () + " money" + " and " + XP_REQUIRED [7].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [7].ToString () + " money" + " and " + XP_REQUIRED [7].ToString () +" Xp !";
 
 
 		}
@@ -1045,7 +1045,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel8 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [8] && TOTAL_XP >= XP_REQUIRED [8]) {
 
 			StartCoroutine ( OpenLock ("Race 8"));
@@ -1056,8 +1056,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [8].ToString () + " money" + " and " + XP_REQUIRED [8].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [8].ToString () + " money" + " and " + XP_REQUIRED [8].ToString () +" Xp !";
 
 
 		}
@@ -1066,7 +1066,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel9 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [9] && TOTAL_XP >= XP_REQUIRED [9]) {
 
 			StartCoroutine ( OpenLock ("Race 9"));
@@ -1077,8 +1077,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [9].ToString () + " money" + " and " + XP_REQUIRED [9].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [9].ToString () + " money" + " and " + XP_REQUIRED [9].ToString () +" Xp !";
 
 
 		}
@@ -1087,7 +1087,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel10 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [10] && TOTAL_XP >= XP_REQUIRED [10]) {
 
 			StartCoroutine ( OpenLock ("Race 10"));
@@ -1098,8 +1098,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [10].ToString () + " money" + " and " + XP_REQUIRED [10].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [10].ToString () + " money" + " and " + XP_REQUIRED [10].ToString () +" Xp !";
 
 
 		}
@@ -1108,7 +1108,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel11 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [11] && TOTAL_XP >= XP_REQUIRED [11]) {
 
 			StartCoroutine ( OpenLock ("Race 11"));
@@ -1119,8 +1119,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [11].ToString () + " money" + " and " + XP_REQUIRED [11].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [11].ToString () + " money" + " and " + XP_REQUIRED [11].ToString () +" Xp !";
 
 		}
 	}
@@ -1129,7 +1129,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel12 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [12] && TOTAL_XP >= XP_REQUIRED [12]) {
 
 			StartCoroutine ( OpenLock ("Race 12"));
@@ -1139,8 +1139,8 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[12].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text ="You need " + ENTRY_FEE [12].ToString () + " money" + " and " + XP_REQUIRED [12].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text ="You need " + ENTRY_FEE [12].ToString () + " money" + " and " + XP_REQUIRED [12].ToString () +" Xp !";
 		}
 	}
 
@@ -1148,7 +1148,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel13 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [13] && TOTAL_XP >= XP_REQUIRED [13]) {
 
 			StartCoroutine ( OpenLock ("Race 13"));
@@ -1159,8 +1159,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [13].ToString () + " money" + " and " + XP_REQUIRED [13].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [13].ToString () + " money" + " and " + XP_REQUIRED [13].ToString () +" Xp !";
 
 
 		}
@@ -1169,7 +1169,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel14 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [14] && TOTAL_XP >= XP_REQUIRED [14]) {
 
 			StartCoroutine ( OpenLock ("Race 14"));
@@ -1180,8 +1180,8 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [14].ToString () + " money" + " and " + XP_REQUIRED [14].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [14].ToString () + " money" + " and " + XP_REQUIRED [14].ToString () +" Xp !";
 
 		}
 	}
@@ -1189,7 +1189,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel15 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [15] && TOTAL_XP >= XP_REQUIRED [15]) {
 
 			StartCoroutine ( OpenLock ("Race 15"));
@@ -1199,15 +1199,15 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[15].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [15].ToString () + " money" + " and " + XP_REQUIRED [15].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [15].ToString () + " money" + " and " + XP_REQUIRED [15].ToString () +" Xp !";
 
 
 		}
 	}
 
 	public virtual void LockChecklevel16 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [16] && TOTAL_XP >= XP_REQUIRED [16]) {
 
 			StartCoroutine ( OpenLock ("Race 16"));
@@ -1218,15 +1218,15 @@ public class level_loading_menu_script : MonoBehaviour {
 
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [16].ToString () + " money" + " and " + XP_REQUIRED [16].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [16].ToString () + " money" + " and " + XP_REQUIRED [16].ToString () +" Xp !";
 
 		}
 	}
 
 
 	public virtual void LockChecklevel17 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [17] && TOTAL_XP >= XP_REQUIRED [17]) {
 
 			StartCoroutine ( OpenLock ("Race 17"));
@@ -1236,8 +1236,8 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[17].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [17].ToString () + " money" + " and " + XP_REQUIRED [17].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [17].ToString () + " money" + " and " + XP_REQUIRED [17].ToString () +" Xp !";
 
 
 		}
@@ -1247,7 +1247,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel18 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [18] && TOTAL_XP >= XP_REQUIRED [18]) {
 
 			StartCoroutine ( OpenLock ("Race 18"));
@@ -1257,8 +1257,8 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[18].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [18].ToString () + " money" + " and " + XP_REQUIRED [18].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [18].ToString () + " money" + " and " + XP_REQUIRED [18].ToString () +" Xp !";
 
 		}
 	}
@@ -1267,7 +1267,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel19 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [19] && TOTAL_XP >= XP_REQUIRED [19]) {
 
 			StartCoroutine ( OpenLock ("Race 19"));
@@ -1277,8 +1277,8 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[19].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [19].ToString () + " money" + " and " + XP_REQUIRED [19].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [19].ToString () + " money" + " and " + XP_REQUIRED [19].ToString () +" Xp !";
 
 
 		}
@@ -1288,7 +1288,7 @@ public class level_loading_menu_script : MonoBehaviour {
 
 
 	public virtual void LockChecklevel20 (){
-		(LockSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		LockSound.GetComponent<AudioSource>().Play ();
 		if (MONEY >= ENTRY_FEE [20] && TOTAL_XP >= XP_REQUIRED [20]) {
 
 			StartCoroutine ( OpenLock ("Race 20"));
@@ -1298,8 +1298,8 @@ public class level_loading_menu_script : MonoBehaviour {
 			PlayerPrefs.SetInt("Locks[20].active",2);
 		} else { 
 
-			(error_panel.GetComponent(typeof(Animation)) as Animation).Play ("popdown");
-			(error_text.GetComponent(typeof(Text)) as Text).text = "You need " + ENTRY_FEE [20].ToString () + " money" + " and " + XP_REQUIRED [20].ToString () +" Xp !";
+			error_panel.GetComponent<Animation>().Play ("popdown");
+			error_text.GetComponent<Text>().text = "You need " + ENTRY_FEE [20].ToString () + " money" + " and " + XP_REQUIRED [20].ToString () +" Xp !";
 
 
 		}
@@ -1310,7 +1310,7 @@ public class level_loading_menu_script : MonoBehaviour {
 	/// "2Level". LoadLevelDelay3 to 20 do the same for their own race.
 	/// </summary>
 	public virtual void  LoadLevelDelay2 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		// Incrementing the field as well as the saved value keeps both in step if the scene load
 		// is delayed.
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
@@ -1321,111 +1321,111 @@ public class level_loading_menu_script : MonoBehaviour {
 	}
 
 	public virtual void  LoadLevelDelay3 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 
 		Application.LoadLevel ("3Level");
 	}
 
 	public virtual void  LoadLevelDelay4 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("4Level");
 	}
 
 	public virtual void  LoadLevelDelay5 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("5Level");
 	}
 
 	public virtual void  LoadLevelDelay6 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 
 		Application.LoadLevel ("6Level");
 	}
 
 	public virtual void  LoadLevelDelay7 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("7Level");
 	}
 
 	public virtual void  LoadLevelDelay8 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("8Level");
 	}
 
 	public virtual void  LoadLevelDelay9 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("9Level");
 	}
 
 	public virtual void  LoadLevelDelay10 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("10Level");
 	}
 
 	public virtual void  LoadLevelDelay11 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("11Level");
 	}
 
 	public virtual void  LoadLevelDelay12 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("12Level");
 	}
 
 	public virtual void  LoadLevelDelay13 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("13Level");
 	}
 
 	public virtual void  LoadLevelDelay14 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("14Level");
 	}
 
 	public virtual void  LoadLevelDelay15 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("15Level");
 	}
 
 	public virtual void  LoadLevelDelay16 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("16Level");
 	}
 
 	public virtual void  LoadLevelDelay17 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("17Level");
 	}
 
 	public virtual void  LoadLevelDelay18 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("18Level");
 	}
 
 	public virtual void  LoadLevelDelay19 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("19Level");
 	}
 
 	public virtual void  LoadLevelDelay20 (){
-		(ClickSound.GetComponent(typeof(AudioSource)) as AudioSource).GetComponent<AudioSource>().Play ();
+		ClickSound.GetComponent<AudioSource>().Play ();
 		PlayerPrefs.SetInt ("RACESCOUNT", RacesCount+=1);
 		Application.LoadLevel ("20Level");
 	}

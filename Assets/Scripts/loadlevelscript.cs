@@ -74,7 +74,7 @@ public class loadlevelscript : MonoBehaviour
 			}
 
 		// The panel and saved-result setup runs only outside the level select and menu scenes.
-		if(Application.loadedLevelName.ToString() !="level_selsct" &&   Application.loadedLevelName.ToString() !="menu" )
+		if(Application.loadedLevelName !="level_selsct" &&   Application.loadedLevelName !="menu" )
 			{
 				
 				PlayerPrefs.SetInt("first_time",first_time);
@@ -98,18 +98,18 @@ public class loadlevelscript : MonoBehaviour
 	/// </summary>
 	virtual public void ClosePanelBuuton ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
         WinPanel.active = false;
         LosePanel.active = false;
 		if(LocalWinOrLose==1)
-		(((AudioSource)WinSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		WinSound.GetComponent<AudioSource>().Play ();
 	LocalWinOrLose=0;
 	}
 	
 	virtual public void LoadScene ()
 	{
 		x=1;
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 		
 		// The ad flag is raised only when leaving the Winmenu scene.
 		if(Application.loadedLevelName == "Winmenu")
@@ -127,7 +127,7 @@ public class loadlevelscript : MonoBehaviour
 	
 	virtual public void replay ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 	
 		int Index = System.Convert.ToInt32(0);
 		// Any value other than 1 under WaitingCheck1 reloads the level. A value of 1 shows the
@@ -161,7 +161,7 @@ public class loadlevelscript : MonoBehaviour
 	
 	virtual public void menu ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 		if(Application.loadedLevelName == "Winmenu")
 		{
 		InterstitialAdDemo.showAdd=true;
@@ -175,7 +175,7 @@ public class loadlevelscript : MonoBehaviour
 		
 	virtual public void quit ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 		
 		
 		Application.Quit ();
@@ -183,9 +183,9 @@ public class loadlevelscript : MonoBehaviour
 	
 	virtual public void StoreClose ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 	
-		((Animator)StorePanel.GetComponent(typeof(Animator))).Play("StorePanelClose");
+		StorePanel.GetComponent<Animator>().Play("StorePanelClose");
 		// Records when the close animation started, for timing against StoreTimer.
 		StoreTimer=Time.time  ;
 		StoreOff=true;
@@ -197,7 +197,7 @@ public class loadlevelscript : MonoBehaviour
 	/// </summary>
 	virtual public void Share ()
 	{
-		(((AudioSource)ButtonClickSound.GetComponent(typeof(AudioSource)))).GetComponent<AudioSource>() .Play ();
+		ButtonClickSound.GetComponent<AudioSource>().Play ();
 		
       MONEY =  PlayerPrefs.GetInt("MONEY");
       TOTAL_XP = PlayerPrefs.GetInt("TOTAL_XP");
@@ -226,7 +226,7 @@ public class loadlevelscript : MonoBehaviour
 	{
 		
 		// Waits two seconds and does nothing after.
-		yield return new WaitForSeconds ((float)2);
+		yield return new WaitForSeconds (2);
 	}
     public virtual void Main()
     {

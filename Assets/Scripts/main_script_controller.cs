@@ -11,8 +11,8 @@ public class main_script_controller : MonoBehaviour
 	{
 		// Copies money and XP from the mainscript on Progress once. Later changes there are not
 		// seen.
-		LOCAL_MONEY= ((mainscript)Progress.GetComponent(typeof(mainscript))).MONEY;
-		LOCAL_TOTAL_XP= ((mainscript)Progress.GetComponent(typeof(mainscript))).TOTAL_XP;
+		LOCAL_MONEY= Progress.GetComponent<mainscript>().MONEY;
+		LOCAL_TOTAL_XP= Progress.GetComponent<mainscript>().TOTAL_XP;
 	}
 	
 	virtual public void Update ()

@@ -13,7 +13,7 @@ public class mainbody : MonoBehaviour
 	{
 		// Pressing A only fetches this object's AudioSource into aud. Nothing plays.
 		if(Input.GetKeyDown(KeyCode.A))
-			aud = ((Component)this.transform) .GetComponent<AudioSource>();
+			aud = this.transform.GetComponent<AudioSource>();
 	}
 	
 	public virtual void Main()

@@ -70,8 +70,8 @@ public class mainscript : UnityEngine.MonoBehaviour
 		
 		// x and y come from the finisher component on FINISH_CHECK; 1 in x means a win and 1 in y
 		// means a loss.
-		local_x=((finisher)FINISH_CHECK.GetComponent(typeof(finisher))).x;
-		local_y=((finisher)FINISH_CHECK.GetComponent(typeof(finisher))).y;
+		local_x=FINISH_CHECK.GetComponent<finisher>().x;
+		local_y=FINISH_CHECK.GetComponent<finisher>().y;
 		
 		// OneTimeCheck lets a finished run settle only once, though x stays 1 on later frames.
 		if(local_x==1 && OneTimeCheck==true)

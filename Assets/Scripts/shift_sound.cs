@@ -14,7 +14,7 @@ public float x;
 	{
 		
 		x=0;
-		aud = ((Component)this.transform) .GetComponent<AudioSource>();
+		aud = this.transform.GetComponent<AudioSource>();
 	}
 	
 	virtual public void Update ()

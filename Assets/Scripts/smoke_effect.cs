@@ -15,7 +15,7 @@ public class smoke_effect : MonoBehaviour
 	
 	virtual public void Update ()
 	{
-		engine_check = ((enigneblow)mera_engine.GetComponent(typeof(enigneblow))).local_engine_check;
+		engine_check = mera_engine.GetComponent<enigneblow>().local_engine_check;
 		
 		// Once the engine check is false, the smoke shows and spins a little faster each frame
 		// until r reaches 1. Then it stops turning.

@@ -44,7 +44,7 @@ public class special : UnityEngine.MonoBehaviour
 	public virtual void Update ()
 	{
 		// Only the win flag is read here, and no money or XP is settled in this class.
-		local_x=((finisher)FINISH_CHECK.GetComponent(typeof(finisher))).x;
+		local_x=FINISH_CHECK.GetComponent<finisher>().x;
 	} 
 	
 	

@@ -24,7 +24,7 @@ public class trafficscript : MonoBehaviour
 		// Integer division groups levels by sevens: indices 0 to 6 give 0, and 15 gives 2.
 		IndexOfLoadedLevel = IndexOfLoadedLevel / 7;
 		
-		NameOfTheLevel = Application.loadedLevelName.ToString();
+		NameOfTheLevel = Application.loadedLevelName;
 		Debug.Log ("NameOfTheLevel "+NameOfTheLevel);
 		// Scenes 7Level to 20Level set a factor of 3 and every other scene sets 2, so those later
 		// levels move traffic half again as fast.
@@ -72,7 +72,7 @@ public class trafficscript : MonoBehaviour
 		// covers 460 units per second.
 		this.transform.Translate(0,0,100*Time.deltaTime*2.3f*speed*SpeedFactor );
 			
-			local_paused =  ((NewBehaviourScript)mera_paused.GetComponent(typeof(NewBehaviourScript))).local_paused;
+			local_paused =  mera_paused.GetComponent<NewBehaviourScript>().local_paused;
 			
 			
 			// Speed grows by a fixed step per frame while the flag from mera_paused is true, so
