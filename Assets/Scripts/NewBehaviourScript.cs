@@ -394,9 +394,6 @@ public class NewBehaviourScript : MonoBehaviour
     /// </summary>
     void Update()////////////////////////////////////////////////////////////////                          UPDATE!!!!                         ///////////////////////////////////////////////////////////////////////////
     {
-        // Comparing against check just tests whether a flag is true.
-        bool check = true;
-
 
         
         Debug.Log("rpm_speed" + rpm_speed);
@@ -422,7 +419,7 @@ public class NewBehaviourScript : MonoBehaviour
         {
             // While PushAt0Gear is false, holding revs in neutral at 0.015 per frame. Since G1U is
             // 0, any non-negative rpm falls in a band here and gearbox is pinned to 0.
-            if ((local_check_click == check) && (Game_starter_script.PushAt0Gear!=true))//accelration factor.
+            if ((local_check_click == true) && (Game_starter_script.PushAt0Gear!=true))//accelration factor.
             {
 
                 rpm_speed = rpm_speed + 0.015f;
@@ -552,7 +549,7 @@ public class NewBehaviourScript : MonoBehaviour
 
 
             // Holding the up key or the touch control both count as accelerating.
-            if (Input.GetKey("up") || (local_check_click == check))
+            if (Input.GetKey("up") || (local_check_click == true))
             {
                 // Rpm gain per frame falls with each gear: 0.01, 0.005, 0.003, 0.001. From 0 to
                 // the 0.5 band start takes 50 frames in gear 1 and 500 in gear 4.
@@ -658,7 +655,7 @@ public class NewBehaviourScript : MonoBehaviour
         }
 
         // A shift comes from the a key or the perfect_shift flag read at the top of this frame.
-        if (Input.GetKeyDown("a") || (local_shift_check == check))
+        if (Input.GetKeyDown("a") || (local_shift_check == true))
         {
 
             // No shift is taken once gearbox equals lastgear, though the flag below is still
@@ -837,13 +834,12 @@ public class NewBehaviourScript : MonoBehaviour
 
             Matrix4x4 tempMat = GUI.matrix;
 
-            float t = speed;
             float angle_for_wheel;
-            // Lerp clamps t to 0..1, so the angle stays within 0..180 degrees and negative speed
+            // Lerp clamps speed to 0..1, so the angle stays within 0..180 degrees and negative speed
             // is mirrored.
             if (speed >= 0)
-                angle_for_wheel = Mathf.Lerp(0, 180, t);
-            else angle_for_wheel = Mathf.Lerp(0, 180, -t);
+                angle_for_wheel = Mathf.Lerp(0, 180, speed);
+            else angle_for_wheel = Mathf.Lerp(0, 180, -speed);
 
 
 
@@ -853,20 +849,19 @@ public class NewBehaviourScript : MonoBehaviour
 
 
             //HERE CALCULATING THE RPM NEEDLE
-            float rping;
+            float angle_for_needle = 0;
 
-            rping = 0;
             rpm_speedFactor = rpm_speed;
 
 
             if (rpm_speedFactor >= 0)
-                rping = Mathf.Lerp(-40, 50, -rpm_speedFactor);
+                angle_for_needle = Mathf.Lerp(-40, 50, -rpm_speedFactor);
             // Lerp clamps rpm to 0..1. Rpm 0 gives -40°, 0.5 gives 5° and 1 gives 50°.
-            rping = Mathf.Lerp(-40, 50, rpm_speedFactor);
+            angle_for_needle = Mathf.Lerp(-40, 50, rpm_speedFactor);
 
 
             // This rotation stays on GUI.matrix and turns the needle texture drawn below.
-            GUIUtility.RotateAroundPivot(rping, new Vector2((Screen.width / 2.4f), (Screen.height / 2)));
+            GUIUtility.RotateAroundPivot(angle_for_needle, new Vector2((Screen.width / 2.4f), (Screen.height / 2)));
 
             // The f key forces the needle animation flag on, as a perfect-band rpm does.
             if (Input.GetKey("f") || PerfectShiftRpmNeedleCheck == true)

@@ -143,12 +143,11 @@ public class TimeToPlayScript : MonoBehaviour {
 	/// </summary>
 	public void UsePlug()
 	{
-		int x =0;
 		RacesCount = 0;
-		x = PlayerPrefs.GetInt("PLUGS");
-		if(x<=0)
+		int plugs = PlayerPrefs.GetInt("PLUGS");
+		if(plugs<=0)
 		return;
-		PlayerPrefs.SetInt("PLUGS",x-1);
+		PlayerPrefs.SetInt("PLUGS",plugs-1);
 		PlayerPrefs.SetInt("RACESCOUNT",0);
 
 		PlayerPrefs.SetInt("WaitingCheck",0);

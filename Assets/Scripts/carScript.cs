@@ -33,10 +33,9 @@ public class carScript : MonoBehaviour
 
 		if(Input.GetKey("right"))
 			{
-			float temp=this.transform.position.x+0.2f;
-		    Vector3 dummy = this.transform.position;
-		    dummy.x = temp;
-		    this.transform.position = dummy;
+			Vector3 position = this.transform.position;
+		    position.x += 0.2f;
+		    this.transform.position = position;
 
 			}
 
@@ -44,10 +43,9 @@ public class carScript : MonoBehaviour
 
 		if(Input.GetKey("left"))
 			{
-			float temp1=this.transform.position.x-0.2f;
-			Vector3 dummy1 = this.transform.position;
-			dummy1.x = temp1;
-			this.transform.position = dummy1;
+			Vector3 position = this.transform.position;
+			position.x -= 0.2f;
+			this.transform.position = position;
 			}
 
 			

@@ -31,19 +31,17 @@ public float speed;
 
 		if(Input.GetKey("right"))
 		{
-			float temp=this.transform.position.x+0.2f;
-			Vector3 dummy = this.transform.position;
-			dummy.x = temp;
-			this.transform.position = dummy;
+			Vector3 position = this.transform.position;
+			position.x += 0.2f;
+			this.transform.position = position;
 
 		}
 
 		if(Input.GetKey("left"))
 		{
-			float temp1=this.transform.position.x-0.2f;
-			Vector3 dummy1 = this.transform.position;
-			dummy1.x = temp1;
-			this.transform.position = dummy1;
+			Vector3 position = this.transform.position;
+			position.x -= 0.2f;
+			this.transform.position = position;
 		}
 
 		// This car moves along its local z axis instead.
@@ -56,10 +54,9 @@ public float speed;
 /// </summary>
 void OnTriggerEnter(Collider col)
 	{
-		int temp=-190;
-		Vector3 dummy = this.transform.position;
-		dummy.z = temp;
-		this.transform.position = dummy;
+		Vector3 position = this.transform.position;
+		position.z = -190;
+		this.transform.position = position;
 
 	}	
 }

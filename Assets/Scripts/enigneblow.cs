@@ -41,7 +41,6 @@ public class enigneblow : MonoBehaviour
 	void Update () {
 
 
-		bool t = true;
 
 		local_check_click = mera_touch.GetComponent<touchclick>().check_click;
 
@@ -61,7 +60,7 @@ public class enigneblow : MonoBehaviour
 		}
 
 		
-		if(Input.GetKey(KeyCode.UpArrow) || local_check_click==t)
+		if(Input.GetKey(KeyCode.UpArrow) || local_check_click==true)
 
 		{
 			time_elapsed += Time.deltaTime;

@@ -129,16 +129,14 @@ public class loadlevelscript : MonoBehaviour
 	{
 		ButtonClickSound.GetComponent<AudioSource>().Play ();
 	
-		int Index = System.Convert.ToInt32(0);
 		// Any value other than 1 under WaitingCheck1 reloads the level. A value of 1 shows the
 		// plug panel instead.
-		Index = PlayerPrefs.GetInt("WaitingCheck1");
-		if(Index != 1)
+		int waitingCheck1 = PlayerPrefs.GetInt("WaitingCheck1");
+		if(waitingCheck1 != 1)
 			{
-		string l = null;
 		// The scene name comes from the saved level index. For example, index 3 gives "3Level",
 		// matching the LEVEL table names.
-		l = System.Convert.ToString(System.Convert.ToString(IndexOfLoadedLevel) + "Level");
+		string levelName = IndexOfLoadedLevel + "Level";
 	
 		if(Application.loadedLevelName == "Winmenu")
 			{
@@ -146,7 +144,7 @@ public class loadlevelscript : MonoBehaviour
 				
 				StartCoroutine( BlockWait());
 			}
-		Application.LoadLevel (l);
+		Application.LoadLevel (levelName);
 		
 		
 		}

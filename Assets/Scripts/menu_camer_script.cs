@@ -19,22 +19,20 @@ check=1;
 		if(check==1)
 		
 		{
-		float x = this.transform.position.z +2;
-		Vector3 y = this.transform.position;
+		Vector3 position = this.transform.position;
 			
-		y.z = x;
-		this.transform.position = y;
+		position.z += 2;
+		this.transform.position = position;
 			
 		}
 		
 		if(check==2)
 			
 		{
-			float z = this.transform.position.z-2;
-			Vector3 a = this.transform.position;
+			Vector3 position = this.transform.position;
 			
-			a.z = z;
-			this.transform.position = a;
+			position.z -= 2;
+			this.transform.position = position;
 			
 		}
 		
@@ -50,24 +48,20 @@ check=1;
 		if(col.gameObject.name == "up")
 		{
 			Debug.Log ("yee ha");
-			int g = 180;
+			Vector3 angles = this.transform.eulerAngles;
+			angles.y =180;
 			
-			Vector3 h = this.transform.eulerAngles;
-			h.y =g;
-			
-			this.transform.eulerAngles = h; 
+			this.transform.eulerAngles = angles; 
 			check=2;
 		}
 		
 		if(col.gameObject.name == "down")
 		{
 			Debug.Log ("yee ha");
-			int i = 0;
+			Vector3 angles = this.transform.eulerAngles;
+			angles.y =0;
 			
-			Vector3 j = this.transform.eulerAngles;
-			j.y =i;
-			
-			this.transform.eulerAngles = j; 
+			this.transform.eulerAngles = angles; 
 			check=1;
 		}
 	}

@@ -11,10 +11,9 @@ public class perfect_shift : MonoBehaviour
 	
 	virtual public void Update ()
 	{
-		bool x = true;
 		
 		
-		if(shift_check==x)
+		if(shift_check==true)
 			
 		{
 			Debug.Log ("shift"+shift_check);

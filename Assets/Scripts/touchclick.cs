@@ -23,9 +23,8 @@ static public bool PauseCheck;
 	/// </summary>
 	virtual public void Update ()
 	{
-			bool x = true;
 		HighLite = check_click;
-		if(PauseCheck==x)
+		if(PauseCheck==true)
 		Time.timeScale=1;
 		
 		
@@ -59,9 +58,7 @@ static public bool PauseCheck;
 	virtual public void pause ()
 	{
 		
-		bool p = true;
-		
-		if(PauseCheck == p)
+		if(PauseCheck == true)
 		{
 		PauseCheck=false;
 				Debug.Log("paused");

@@ -63,7 +63,6 @@ public class trafficscript : MonoBehaviour
 	
 	virtual public void Update ()
 	{
-			bool j = true;
 		
 		if(touchclick.PauseCheck)
 			
@@ -77,7 +76,7 @@ public class trafficscript : MonoBehaviour
 			
 			// Speed grows by a fixed step per frame while the flag from mera_paused is true, so
 			// the acceleration follows the frame rate.
-			if(local_paused==j)
+			if(local_paused==true)
 			{
 			
 			speed += 0.00043f;
@@ -107,24 +106,20 @@ public class trafficscript : MonoBehaviour
 			if(col.gameObject.tag == "Wall_Return_Right")
 			{
 			
-				int l = 0;
+				Vector3 angles = this.transform.eulerAngles;
+				angles.y =0;
 			
-				Vector3 a = this.transform.eulerAngles;
-				a.y =l;
-			
-				this.transform.eulerAngles = a; 
+				this.transform.eulerAngles = angles; 
 				col_state=1;
 			}
 			
 			if(col.gameObject.tag == "Wall_Return_Left")
 			{
 			
-				int z = 0;
+				Vector3 angles = this.transform.eulerAngles;
+				angles.y =0;
 			
-				Vector3 r = this.transform.eulerAngles;
-				r.y =z;
-			
-				this.transform.eulerAngles = r; 
+				this.transform.eulerAngles = angles; 
 				col_state=1;
 			}
 	}	
