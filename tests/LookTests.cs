@@ -20,9 +20,9 @@ public class LookTests
 	}
 
 	[Fact]
-	public void ColorToStringDropsTheAlpha()
+	public void ToOpaqueColorDropsTheAlpha()
 	{
-		Color32 c = ButtonIconsScript.ColorToString(new Color32(255, 128, 0, 40));
+		Color32 c = ButtonIconsScript.ToOpaqueColor(new Color32(255, 128, 0, 40));
 		Assert.Equal((255, 128, 0, 255), (c.r, c.g, c.b, c.a));
 	}
 }

@@ -196,27 +196,27 @@ public class ButtonIconsScript : MonoBehaviour
         }
 
         //changing all colors
-        title.GetComponent<Text>().color = ColorToString(titleTextColor);
-        GameObject.Find("PlayText").GetComponent<Text>().color = ColorToString(playButtonTextColor);
-        GameObject.Find("SettingsText").GetComponent<Text>().color = ColorToString(settingsButtonTextColor);
-        GameObject.Find("StatsText").GetComponent<Text>().color = ColorToString(statsButtonTextColor);
-        GameObject.Find("SocialText").GetComponent<Text>().color = ColorToString(socialButtonTextColor);
-        GameObject.Find("StoreText").GetComponent<Text>().color = ColorToString(storeButtonTextColor);
-        GameObject.Find("MusicText").GetComponent<Text>().color = ColorToString(musicVolumeTextColor);
-        GameObject.Find("FXText").GetComponent<Text>().color = ColorToString(fxVolumeTextColor);
-        GameObject.Find("AccelerometerText").GetComponent<Text>().color = ColorToString(accelerometerToggleTextColor);
+        title.GetComponent<Text>().color = ToOpaqueColor(titleTextColor);
+        GameObject.Find("PlayText").GetComponent<Text>().color = ToOpaqueColor(playButtonTextColor);
+        GameObject.Find("SettingsText").GetComponent<Text>().color = ToOpaqueColor(settingsButtonTextColor);
+        GameObject.Find("StatsText").GetComponent<Text>().color = ToOpaqueColor(statsButtonTextColor);
+        GameObject.Find("SocialText").GetComponent<Text>().color = ToOpaqueColor(socialButtonTextColor);
+        GameObject.Find("StoreText").GetComponent<Text>().color = ToOpaqueColor(storeButtonTextColor);
+        GameObject.Find("MusicText").GetComponent<Text>().color = ToOpaqueColor(musicVolumeTextColor);
+        GameObject.Find("FXText").GetComponent<Text>().color = ToOpaqueColor(fxVolumeTextColor);
+        GameObject.Find("AccelerometerText").GetComponent<Text>().color = ToOpaqueColor(accelerometerToggleTextColor);
         // The sensitivity label shares the accelerometer label colour on purpose; there is no
         // separate field for it.
-        GameObject.Find("SensitivityText").GetComponent<Text>().color = ColorToString(accelerometerToggleTextColor);
-        GameObject.Find("FacebookText").GetComponent<Text>().color = ColorToString(facebookButtonTextColor);
-        GameObject.Find("TwitterText").GetComponent<Text>().color = ColorToString(twitterButtonTextColor);
+        GameObject.Find("SensitivityText").GetComponent<Text>().color = ToOpaqueColor(accelerometerToggleTextColor);
+        GameObject.Find("FacebookText").GetComponent<Text>().color = ToOpaqueColor(facebookButtonTextColor);
+        GameObject.Find("TwitterText").GetComponent<Text>().color = ToOpaqueColor(twitterButtonTextColor);
 
-        GameObject.Find("HeaderText").GetComponent<Text>().color = ColorToString(inStoreHeaderTitleColor);
-        GameObject.Find("HeaderBackgroundColorImage").GetComponent<Image>().color = ColorToString(inStoreHeaderBackground);
-        GameObject.Find("ScrollViewGameObject").GetComponent<Image>().color = ColorToString(inStoreScrollerBackground);
+        GameObject.Find("HeaderText").GetComponent<Text>().color = ToOpaqueColor(inStoreHeaderTitleColor);
+        GameObject.Find("HeaderBackgroundColorImage").GetComponent<Image>().color = ToOpaqueColor(inStoreHeaderBackground);
+        GameObject.Find("ScrollViewGameObject").GetComponent<Image>().color = ToOpaqueColor(inStoreScrollerBackground);
         // These four objects live on other panels and must be present in the scene when Start
         // runs.
-        GameObject.Find("GameStatsText").GetComponent<Text>().color = ColorToString(inStatsTextColor);
+        GameObject.Find("GameStatsText").GetComponent<Text>().color = ToOpaqueColor(inStatsTextColor);
 
 
 
@@ -271,8 +271,8 @@ public class ButtonIconsScript : MonoBehaviour
         
     }
     
-    //colorToString function to be used to assign a certain color
-    public static Color ColorToString(Color32 color)
+    //toOpaqueColor function to be used to assign a certain color
+    public static Color ToOpaqueColor(Color32 color)
     {
         // Only red, green and blue go into the hex string, so the result is always fully opaque
         // whatever alpha the input had. Example: (255, 128, 0, 40) becomes "FF8000", then alpha
@@ -281,7 +281,7 @@ public class ButtonIconsScript : MonoBehaviour
         return hexToColor(hex);
     }
 
-    //hexToColor function to be used in colorToString to assign a certain color
+    //hexToColor function to be used in toOpaqueColor to assign a certain color
     public static Color hexToColor(string hex)
     {
         hex = hex.Replace("0x", "");//in case the string is formatted 0xFFFFFF

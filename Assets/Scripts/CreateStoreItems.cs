@@ -46,7 +46,7 @@ public class CreateStoreItems : MonoBehaviour
 			newButton.transform.SetParent(contentPanel);
 			// SetParent keeps world scale by default, so the scale is reset to the prefab's own.
 			newButton.transform.localScale = new Vector3(1, 1, 1);
-			button.GetComponent<Image>().color = ButtonIconsScript.ColorToString(buttonBackgroundColor);
+			button.GetComponent<Image>().color = ButtonIconsScript.ToOpaqueColor(buttonBackgroundColor);
 		}
 	}
 }
