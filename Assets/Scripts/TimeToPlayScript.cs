@@ -164,25 +164,25 @@ public class TimeToPlayScript : MonoBehaviour {
 
 
 
-	public void SendNotification(int a)
+	public void SendNotification(int seconds)
 	{
 
 
-	ELANNotification noti = new ELANNotification();
+	ELANNotification notification = new ELANNotification();
 	// Any earlier repeating notification is cancelled first so only one stays scheduled.
 	ELANManager.CancelRepeatingNotification();
 
-		noti.message = "Your Rickshaw has been Tuned!";
-		noti.title = "Ashiq Rickshay Wala";
+		notification.message = "Your Rickshaw has been Tuned!";
+		notification.title = "Ashiq Rickshay Wala";
 
 
-		noti.repetition = a;
-		noti.delay = a;
-		noti.useSound = true;
-		noti.soundName = "shift";
-		noti.useVibration = true;
-		noti.fullClassName = "com.reignstudios.reignnative.ReignUnityActivity";
-		noti.send();
+		notification.repetition = seconds;
+		notification.delay = seconds;
+		notification.useSound = true;
+		notification.soundName = "shift";
+		notification.useVibration = true;
+		notification.fullClassName = "com.reignstudios.reignnative.ReignUnityActivity";
+		notification.send();
 
 	}
 }

@@ -225,16 +225,13 @@ public class level_loading_menu_script : MonoBehaviour {
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		// This local hides the field of the same name. The field is reached only through
-		// this.LocksCheck.
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
 		// A stored 1 sets the flag and a stored 2 clears it. Any other value, including 0 for a
 		// key that was never written, leaves the in-memory flag as it was.
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[2]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[2]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[2] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[2] = false;
 
 		if(WC1 != 1){
@@ -271,12 +268,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_3 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[3]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[3]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[3] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[3] = false;
 
 		if(WC1 != 1){
@@ -309,12 +305,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_4 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[4]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[4]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[4] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[4] = false;
 
 		if(WC1 != 1){
@@ -346,12 +341,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_5 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[5]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[5]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[5] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[5] = false;
 
 		if(WC1 != 1){
@@ -382,12 +376,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_6 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[6]");
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[6]");
 		// Unlike the other races, every value other than 1, including an unset 0, clears the flag
 		// for race 6.
-		if (LocksCheck == 1)
+		if (storedLockCheck == 1)
 			this.LocksCheck[6] = true; else
 			this.LocksCheck[6] = false;
 
@@ -415,12 +408,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_7 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[7]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[7]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[7] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[7] = false;
 
 		if(WC1 != 1){
@@ -451,12 +443,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_8 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[8]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[8]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[8] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[8] = false;
 
 		if(WC1 != 1){
@@ -486,12 +477,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_9 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[9]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[9]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[9] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[9] = false;
 
 		if(WC1 != 1){
@@ -521,12 +511,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_10 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[10]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[10]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[10] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[10] = false;
 
 		if(WC1 != 1){
@@ -554,12 +543,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_11 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[11]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[11]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[11] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[11] = false;
 
 		if(WC1 != 1){
@@ -590,12 +578,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_12 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[12]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[12]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[12] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[12] = false;
 
 		if(WC1 != 1){
@@ -627,12 +614,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_13 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[13]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[13]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[13] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[13] = false;
 
 		if(WC1 != 1){
@@ -660,12 +646,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_14 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[14]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[14]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[14] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[14] = false;
 
 		if(WC1 != 1){
@@ -696,12 +681,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_15 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[15]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[15]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[15] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[15] = false;
 
 		if (WC1 != 1) {
@@ -728,12 +712,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_16 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[16]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[16]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[16] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[16] = false;
 
 		if(WC1 != 1){
@@ -764,12 +747,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_17 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[17]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[17]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[17] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[17] = false;
 
 		if(WC1 != 1){
@@ -799,12 +781,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_18 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[18]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[18]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[18] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[18] = false;
 
 		if(WC1 != 1){
@@ -834,12 +815,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_19 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[19]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[19]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[19] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[19] = false;
 
 		if(WC1 != 1){
@@ -870,12 +850,11 @@ public class level_loading_menu_script : MonoBehaviour {
 	public virtual void  Level_20 (){
 		MONEY = PlayerPrefs.GetInt ("MONEY");
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		int LocksCheck;
 		TOTAL_XP = PlayerPrefs.GetInt ("TOTAL_XP");
-		LocksCheck = PlayerPrefs.GetInt ("LocksCheck[20]");
-		if (LocksCheck == 1)
+		int storedLockCheck = PlayerPrefs.GetInt ("LocksCheck[20]");
+		if (storedLockCheck == 1)
 			this.LocksCheck[20] = true;
-		if (LocksCheck == 2)
+		if (storedLockCheck == 2)
 			this.LocksCheck[20] = false;
 
 		if(WC1 != 1){
