@@ -298,8 +298,8 @@ public class ButtonIconsScript : MonoBehaviour
         {
             a = byte.Parse(hex.Substring(6, 2), System.Globalization.NumberStyles.HexNumber);
         }
-        // Color32 keeps 0-255 per channel; the conversion to Color scales each to 0-1, e.g. 128 becomes about
-        // 0.502.
+        // Color32 keeps 0-255 per channel; the conversion to Color scales each to 0-1, e.g. 128
+        // becomes about 0.502.
         return new Color32(r, g, b, a);
     }
 }

@@ -835,8 +835,8 @@ public class NewBehaviourScript : MonoBehaviour
             Matrix4x4 tempMat = GUI.matrix;
 
             float angle_for_wheel;
-            // Lerp clamps speed to 0..1, so the angle stays within 0..180 degrees and negative speed
-            // is mirrored.
+            // Lerp clamps speed to 0..1, so the angle stays within 0..180 degrees and negative
+            // speed is mirrored.
             if (speed >= 0)
                 angle_for_wheel = Mathf.Lerp(0, 180, speed);
             else angle_for_wheel = Mathf.Lerp(0, 180, -speed);
